@@ -1,0 +1,60 @@
+using System.IO;//manipulacao de arquivos
+
+using System.Runtime.Serialization.Formatters.Binary;
+using UnityEngine;
+//O UnityEngine.persistempath cria um local na maquina da pessoa , sem depender do sistema y
+
+//Para criar o sistema, o padrao eh criar uma class em outro arquivo para ser
+//chamda de outros lugares:
+public static class SaveSystem
+{
+ 
+ public static void new_game()
+    {
+        Dados_jogador data = new Dados_jogador();//ok carrega o metodo de dados_jogadaor
+        //Agora vamos salvar essas informacoes no jogo como uma class
+        BinaryFormatter formatter = new BinaryFormatter();//Metodo de criar arquivos
+        string path = Application.persistentDataPath + "/player.fun"; //adiciona "/player.fun" como parte d endereco do local
+        FileStream stream = File.Create(path);//E onde criar a classe que tinha sido instanciada no começo
+        formatter.Serialize(stream,data);
+        stream.Close();
+    }
+
+
+//Poe os dados_jogador na hora do gamer loop.
+    public static void SaveGame(Dados_jogador player)//o data em outro arquivo que contem como funciona o data....sera guardado
+    {
+        BinaryFormatter formatter = new BinaryFormatter();//Metodo de criar arquivos
+        string path = Application.persistentDataPath + "/player.fun"; //adiciona "/player.fun" como parte d endereco do local
+        FileStream stream = File.Create(path);//E onde criar a classe que tinha sido instanciada no começo
+        formatter.Serialize(stream,player);
+        stream.Close();
+    }
+
+    public static Dados_jogador LoadPlayer()//carregar o save
+    {
+        string path = Application.persistentDataPath + "/player.fun";
+        if(File.Exists(path))//se existir um save
+        {
+            BinaryFormatter formatter = new BinaryFormatter();
+            FileStream stream = new FileStream(path,FileMode.Open);
+            Dados_jogador data = formatter.Deserialize(stream)as Dados_jogador;
+            stream.Close();
+            return data;
+        }
+        else
+        {
+            return null;
+        }
+    }
+
+
+    public static void deletar()
+    {
+        if(File.Exists(Application.persistentDataPath + "/player.fun"))
+        {
+        string path = Path.Combine(Application.persistentDataPath , "player.fun");
+        File.Delete(path);
+        }
+    }
+}

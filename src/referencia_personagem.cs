@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class referencia_personagem: MonoBehaviour
+{
+    public personagem x;
+}
