@@ -4,7 +4,6 @@
  * where limpo is always shown. atualiza reloads the save on each call.
  */
 using UnityEngine;
-using LegacyOfSin.Lvl1;
 
 
 public class bloqueia_local : MonoBehaviour

@@ -15,7 +15,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
 using TMPro;
-using UnityUtils;
 using Unity.VisualScripting;
 
 public class game_manager : MonoBehaviour

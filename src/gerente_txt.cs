@@ -4,7 +4,6 @@
  * deactivates the other fourteen, so at most one panel is visible after any call. Numbers outside
  * 1 to 15 change nothing and leave the current panel showing.
  */
-using LegacyOfSin.Lvl1;
 using UnityEngine;
 
 public class gerente_txt : MonoBehaviour

@@ -1,0 +1,8 @@
+using niscolas.UnityUtils.Core;
+
+namespace LegacyOfSinRefactor
+{
+    public class OutOfBoundsHeroMB : CachedMB
+    {
+    }
+}
