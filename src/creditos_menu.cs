@@ -15,7 +15,7 @@ private Animator info, OPITIONS;
 private AudioSource musica;
 public Sprite somLigado;
 public Sprite sondesligado;
-private Button btnson;
+public Button btnson;
  void Start(){
 
   info = GameObject.FindGameObjectWithTag("creditos").GetComponent<Animator>();

@@ -17,7 +17,6 @@ namespace UnityEngine
         internal static readonly Dictionary<int, Action> sceneBuilders = new Dictionary<int, Action>();
         internal static int building;
         internal static int buildingAssets;
-        internal static bool inFrame;
 
         /// <summary>Seconds a frame lasts before Time.timeScale.</summary>
         public static float FrameSeconds = 1f / 30f;
@@ -86,18 +85,29 @@ namespace UnityEngine
             for (int i = 0; i < frames; i++) Frame();
         }
 
-        /// <summary>Runs frames until <paramref name="seconds"/> of scaled time have passed.</summary>
-        public static void Run(float seconds)
+        /// <summary>Runs the frames of <paramref name="seconds"/> of real time (scaled time may stand still).</summary>
+        public static void Run(float seconds) => Step((int)Math.Round(seconds / FrameSeconds));
+
+        /// <summary>Sets a serialized field by name, as the Inspector does (private [SerializeField] ones too).</summary>
+        public static void Set(object target, string field, object value)
         {
-            float end = Time.time + seconds;
-            while (Time.time < end - 1e-5f) Frame();
+            FieldInfo f = Serialization.Fields(target.GetType()).FirstOrDefault(x => x.Name == field && Serialization.IsSerialized(x))
+                          ?? throw new ArgumentException($"{target.GetType().Name} has no serialized field {field}");
+            f.SetValue(target, value);
         }
+
+        /// <summary>Reads a field by name, as the Inspector shows it.</summary>
+        public static object Get(object target, string field)
+            => Serialization.Fields(target.GetType()).First(x => x.Name == field).GetValue(target);
+
+        /// <summary>Every live component of type T on the active scene objects.</summary>
+        public static List<T> All<T>() where T : Component
+            => SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().Where(c => c.alive).ToList();
 
         public static GameObject Find(string name) => objects.FirstOrDefault(g => g.alive && !g.isAsset && g.name == name);
 
         private static void Frame()
         {
-            inFrame = true;
             Time.Advance(FrameSeconds);
             Physics2D.SendTriggers(SceneObjects().Where(g => g.activeInHierarchy).ToList());
             foreach (MonoBehaviour mb in Behaviours())
@@ -111,7 +121,6 @@ namespace UnityEngine
                 if (mb.started && mb.alive && mb.isActiveAndEnabled) Invoke(mb, "LateUpdate", null);
             Input.Clear();
             EndOfFrame();
-            inFrame = false;
         }
 
         private static void EndOfFrame()
@@ -203,8 +212,7 @@ namespace UnityEngine
         {
             if (obj.destroyQueued) return;
             obj.destroyQueued = true;
-            if (!inFrame && at <= Time.time) DestroyNow(obj);
-            else pendingDestroys.Add((obj, at));
+            pendingDestroys.Add((obj, at));
         }
 
         internal static void DestroyNow(Object obj)
