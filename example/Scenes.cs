@@ -266,6 +266,7 @@ public static class Scenes
             gm.levelList.Add(new game_manager.level { leveltext = (i + 1).ToString(), habilitado = first, desbloqueado = first ? 1 : 0, txtAtivo = first });
         }
 
+        ButtonObj("voltar", root.transform).onClick.AddListener(root.AddComponent<codigomenuiniciar>().voltarmenu);
         Panel("Game_narracao", root.transform);
         ButtonObj("exit", root.transform);
         Obj("End_game", root.transform);

@@ -16,11 +16,11 @@ public class ondeEstou : MonoBehaviour
         {
             instance = this;
             DontDestroyOnLoad(this.gameObject); //nao destrua esse gameobj
+            SceneManager.sceneLoaded += verificafase;
         }else if (instance != null)
         {
             Destroy(this.gameObject); 
         }
-        SceneManager.sceneLoaded += verificafase;
     }
     void verificafase(Scene cena, LoadSceneMode modo)
     {

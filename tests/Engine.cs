@@ -21,6 +21,19 @@ public abstract class Engine : IDisposable
         Directory.Delete(SaveFolder, true);
     }
 
+    protected static int SceneIndex() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex;
+
+    /// <summary>Clicks the button on the active object of that name.</summary>
+    protected static void Click(string button) => GameObject.Find(button).GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+
+    /// <summary>Opens the game on its main menu (scene 0), as the example does.</summary>
+    protected static void OpenMenu()
+    {
+        Scenes.Register();
+        Host.LoadScene(0);
+        Host.Step(2);
+    }
+
     /// <summary>A GameObject with the given components, made as a scene makes it.</summary>
     protected static GameObject Make(string name, params Type[] components)
     {

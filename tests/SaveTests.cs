@@ -23,4 +23,24 @@ public class SaveTests : Engine
         Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "player.fun")));
         Assert.Null(SaveSystem.LoadPlayer());
     }
+
+    [Fact]
+    public void J10_Save_shows_and_keeps_the_text_under_pontoss()
+    {
+        PlayerPrefs.SetString("pontoss", "120");
+        Save save = null;
+        Host.Build(() =>
+        {
+            save = new GameObject("save").AddComponent<Save>();
+            save.txt = new GameObject("txt").AddComponent<Text>();
+            save.caixaTXT = new GameObject("caixa").AddComponent<InputField>();
+        });
+        Host.Step();
+        Assert.Equal("120", save.txt.text);
+
+        save.caixaTXT.text = "300";
+        save.SalvarFloat();
+        Host.Reset(SaveFolder);
+        Assert.Equal("300", PlayerPrefs.GetString("pontoss"));
+    }
 }

@@ -46,6 +46,8 @@ namespace UnityEngine
             Application.dataPath = dataPath;
             Debug.Messages.Clear();
             Application.quitRequested = false;
+            Screen.Reset();
+            QualitySettings.Reset();
             Localization.Settings.LocalizationSettings.SelectedLocale = null;
             Steamworks.SteamUserStats.Reset();
             Unity.VisualScripting.CustomEvent.Reset();

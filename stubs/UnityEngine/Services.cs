@@ -137,16 +137,28 @@ namespace UnityEngine
         public override string ToString() => $"{width} x {height} @ {refreshRate}Hz";
     }
 
+    /// <summary>A display of 1920x1080 at 60 Hz offering three modes; what is set is remembered.</summary>
     public static class Screen
     {
-        public static Resolution[] resolutions = {
-            new Resolution { width = 1280, height = 720, refreshRate = 60 },
-            new Resolution { width = 1600, height = 900, refreshRate = 60 },
-            new Resolution { width = 1920, height = 1080, refreshRate = 60 },
-        };
-        public static Resolution currentResolution = resolutions[2];
-        public static int width = 1920, height = 1080;
-        public static bool fullScreen = true;
+        public static Resolution[] resolutions;
+        public static Resolution currentResolution;
+        public static int width, height;
+        public static bool fullScreen;
+
+        static Screen() => Reset();
+
+        internal static void Reset()
+        {
+            resolutions = new[] {
+                new Resolution { width = 1280, height = 720, refreshRate = 60 },
+                new Resolution { width = 1600, height = 900, refreshRate = 60 },
+                new Resolution { width = 1920, height = 1080, refreshRate = 60 },
+            };
+            currentResolution = resolutions[2];
+            width = 1920;
+            height = 1080;
+            fullScreen = true;
+        }
 
         public static void SetResolution(int w, int h, bool fullscreen)
         {
@@ -159,6 +171,7 @@ namespace UnityEngine
     public static class QualitySettings
     {
         private static int level = 2;
+        internal static void Reset() => level = 2;
         public static int GetQualityLevel() => level;
         public static void SetQualityLevel(int index) => level = index;
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = index;
