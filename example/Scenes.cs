@@ -299,7 +299,7 @@ public static class Scenes
         GameObject painel = Obj("Panel", hud.transform);
         TextObj("pontosUI", painel.transform);
         ButtonObj("btn_pAUSE", painel.transform);
-        ButtonObj("BTN_PERGUNTAS", painel.transform);
+        ButtonObj("BTN_PERGUNTAS", hud.transform);
         GameObject derrota = Panel("Derrota");
         ButtonObj("retry", derrota.transform);
         ButtonObj("menu_retorne", derrota.transform);

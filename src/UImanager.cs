@@ -90,7 +90,7 @@ public class UImanager : MonoBehaviour
     }
     public void pegadados()
     {
-        if (ondeEstou.instance.fase != 0 &&
+        if (inst == this && ondeEstou.instance.fase != 0 &&
             ondeEstou.instance.fase != 1 &&
             ondeEstou.instance.fase != 47 &&
             ondeEstou.instance.fase != 48 &&

@@ -181,12 +181,12 @@ public class gerente_audio : MonoBehaviour
                 sons_musica_climax.Play();
             }
 
-            else if (ondeEstou.instance.fase != 1 && ondeEstou.instance.fase != 0 && sons_musica.isPlaying == false && !sons_musica_vitoria_derrota.isPlaying && !Narracao.isPlaying)
+            else if (ondeEstou.instance.fase != 1 && ondeEstou.instance.fase != 0 && sons_musica.isPlaying == false && !sons_musica_climax.isPlaying && !sons_musica_vitoria_derrota.isPlaying && !Narracao.isPlaying)
             {
                 sons_musica_vitoria_derrota.Stop();
                 sons_musica_climax.Stop();
-                // For any other fase, the locked random track plays once music, victory/defeat and
-                // narration are all idle, so narration that is playing holds the music back.
+                // For any other fase, the locked random track plays once music, climax, victory/defeat
+                // and narration are all idle, so narration that is playing holds the music back.
                 sons_musica.clip = getRandom();
                 sons_musica.Play();
             }
