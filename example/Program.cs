@@ -54,7 +54,7 @@ for (int s = 0; s < 120 && Level_manager.inst.win > 2 && Level_manager.inst.vida
 }
 Show("The first wave walks in",
     $"orcs spawned: {spawner.quantas_criaturas}, orcs left to defeat: {Level_manager.inst.win}, lives: {Level_manager.inst.vidas}",
-    $"Aldrick's HP: {GameObject.Find("Heroi1_corpo")?.GetComponent<personagem>().HP}, coins: {Text("pontosUI")}");
+    $"Aldrick's HP: {GameObject.Find("Heroi1(Clone)")?.GetComponentInChildren<personagem>()?.gameObject?.GetComponent<personagem>().HP}, coins: {Text("pontosUI")}");
 
 // J13: buy a soldier from the first slot.
 Click("BTN_00");

@@ -88,36 +88,73 @@ public static class Scenes
     });
 
     /// <summary>A fighting hero: a root that takes part in selection and a child with the stats and the fight.</summary>
-    public static GameObject HeroPrefab(string rootName, string heroName, int hp, int forca, int defesa, int destreza, int armadura, bool inPlay = false)
+    public static GameObject HeroPrefab(string rootName, string heroName, int hp, int forca, int defesa, int destreza, int armadura,
+        Action<GameObject, personagem> extra = null) => Host.Prefab(() =>
     {
-        Func<GameObject> make = () =>
+        GameObject root = Obj(rootName);
+        GameObject body = Obj(rootName + "_corpo", root.transform, "Herois");
+        Box(body, 1, 1);
+        var p = Add<personagem>(body, c =>
         {
-            GameObject root = Obj(rootName);
-            GameObject body = Obj(rootName + "_corpo", root.transform, "Herois");
-            Box(body, 1, 1);
-            var p = Add<personagem>(body, c =>
-            {
-                c.name = heroName; c.HP = hp; c.max_hp = hp; c.Forca = forca; c.defesa = defesa;
-                c.destreza = destreza; c.armadura = armadura; c.speedheroi = 2f; c.Tipo_de_arma = "Espada";
-            });
-            p.anim = body.AddComponent<Animator>();
-            p.sprite = body.AddComponent<SpriteRenderer>();
-            GameObject frente = Obj("posicao", body.transform, x: 0.5f);
-            p.posicao_de_orc = frente;
-            Add<Luta1>(body, l =>
-            {
-                l.Heroi = p;
-                l.golpeado = Add<golpe_por_tras>(Obj("costas", body.transform));
-                l.personagemmorrendo = Effect(heroName + " morrendo");
-                l.local_morte = body;
-                l.targuet2 = frente;
-            });
-            if (!inPlay) root.AddComponent<HeroMB>();
-            Host.Set(Add<FighterHeroMB>(root), "_personagem", p);
-            return root;
-        };
-        return inPlay ? make() : Host.Prefab(make);
+            c.name = heroName; c.HP = hp; c.max_hp = hp; c.Forca = forca; c.defesa = defesa;
+            c.destreza = destreza; c.armadura = armadura; c.speedheroi = 2f; c.Tipo_de_arma = "Espada";
+        });
+        p.anim = body.AddComponent<Animator>();
+        p.sprite = body.AddComponent<SpriteRenderer>();
+        GameObject frente = Obj("posicao", body.transform, x: 0.5f);
+        p.posicao_de_orc = frente;
+        Add<Luta1>(body, l =>
+        {
+            l.Heroi = p;
+            l.golpeado = Add<golpe_por_tras>(Obj("costas", body.transform));
+            l.personagemmorrendo = Effect(heroName + " morrendo");
+            l.local_morte = body;
+            l.targuet2 = frente;
+        });
+        Host.Set(Add<FighterHeroMB>(root), "_personagem", p);
+        extra?.Invoke(root, p);
+        return root;
+    });
+
+    /// <summary>The heroes the slot buttons buy, in criar_novo_heroi's order (0 soldier ... 5 archer).</summary>
+    public static GameObject[] BuyableHeroes() => new[]
+    {
+        HeroPrefab("caixa", "caixa", 40, 6, 3, 8, 0, Buyable),
+        HeroPrefab("lanceiro", "Pikeman", 50, 7, 4, 8, 5, Buyable),
+        HeroPrefab("arcabuz", "Arquebusier", 40, 8, 3, 8, 5, Buyable),
+        HeroPrefab("cavaleiro", "Knight", 80, 9, 5, 9, 10, Buyable),
+        HeroPrefab("mosqueteiro", "Musketeer", 45, 8, 3, 8, 5, Buyable),
+        HeroPrefab("arqueiro", "Archer", 35, 5, 2, 9, 0, Buyable),
+    };
+
+    private static void Buyable(GameObject root, personagem p)
+    {
+        root.AddComponent<HeroMB>();
+        Add<HeroUnitSpeedFromPersonagemMB>(root, m =>
+        {
+            Host.Set(m, "_personagem", p);
+            Host.Set(m, "_heroSpeed", new UnityAtoms.BaseAtoms.FloatReference());
+        });
     }
+
+    /// <summary>Captain Aldrick, who starts each level on the field, with his To arms button.</summary>
+    public static GameObject AldrickPrefab() => HeroPrefab("Heroi1", "Captain Aldrick", 120, 10, 4, 10, 5, (root, p) =>
+    {
+        Button button = ButtonObj("to_arms", p.transform);
+        Add<To_arms>(p.gameObject, t => { t.heroi = p; t.btn = button; t.img_btn = Obj("to_arms_destaque", p.transform).AddComponent<Image>(); });
+        Add<Vida>(Obj("vida_aldrick", root.transform, y: 1), v =>
+        {
+            Host.Set(v, "x", p);
+            v.gameObject.AddComponent<Image>();
+        });
+        button.onClick.AddListener(p.GetComponent<To_arms>().disparo_aperta_botao);
+        Add<Personagens_veteranos>(p.gameObject, v =>
+        {
+            (v.cheveron01, v.cheveron02, v.cheveron03) = (Obj("chevron1", root.transform), Obj("chevron2", root.transform), Obj("chevron3", root.transform));
+            v.upar = Obj("upar", root.transform);
+            foreach (GameObject g in new[] { v.cheveron01, v.cheveron02, v.cheveron03, v.upar }) g.SetActive(false);
+        });
+    });
 
     /// <summary>A walking orc: it stops at a "contato" rectangle ahead of it and fights the heroes it meets.</summary>
     public static GameObject OrcPrefab(string name = "Orc", int hp = 30, int valor = 25) => Host.Prefab(() =>
@@ -323,9 +360,13 @@ public static class Scenes
         foreach (string t in new[] { "bb", "ll", "aa", "cc" }) TextObj(t, botoes.transform);
         var cnh = botoes.AddComponent<criar_novo_heroi>();
         cnh.pos = Obj("pos", x: -4);
-        cnh.Personagem = new[] { HeroPrefab("caixa", "caixa", 40, 6, 3, 8, 0), HeroPrefab("lanceiro", "Pikeman", 50, 7, 4, 8, 5) };
+        cnh.Personagem = BuyableHeroes();
         cnh.caixa_mouse = Host.Prefab(() => Obj("caixa_mouse"));
         cnh.lanceiro_mouse = Host.Prefab(() => Obj("lanceiro_mouse"));
+        cnh.atirador_mouse = Host.Prefab(() => Obj("atirador_mouse"));
+        cnh.kinght_mouse = Host.Prefab(() => Obj("kinght_mouse"));
+        cnh.mosqueteiro_mouse = Host.Prefab(() => Obj("mosqueteiro_mouse"));
+        cnh.Arqueiro_mouse = Host.Prefab(() => Obj("Arqueiro_mouse"));
         cnh.image_bloquio = new Sprite("bloqueado");
         var cards = new[] { Card("card_caixa", 0, 50, 10, botoes.transform), Card("card_lanceiro", 1, 100, 15, botoes.transform),
                             Card("card_vazio_2", 100, 0, 0, botoes.transform), Card("card_vazio_3", 100, 0, 0, botoes.transform) };
@@ -344,13 +385,7 @@ public static class Scenes
         (cnh.barra_cooldow_0botao, cnh.barra_cooldow_1botao, cnh.barra_cooldow_2botao, cnh.barra_cooldow_3botao) = (bars[0], bars[1], bars[2], bars[3]);
         sel.custo_unidades(50, 100, 0, 0);
 
-        GameObject aldrick = HeroPrefab("Heroi1", "Captain Aldrick", 120, 10, 4, 10, 5, inPlay: true);
-        aldrick.transform.position = new Vector3(-2, 0, 0);
-        Add<Vida>(Obj("vida_aldrick", aldrick.transform, y: 1), v =>
-        {
-            Host.Set(v, "x", aldrick.GetComponentInChildren<personagem>());
-            v.gameObject.AddComponent<Image>();
-        });
+        Add<nasce_o_heroi>(Obj("inicio_aldrick", x: -2), n => { n.heroi = AldrickPrefab(); n.este = n.gameObject; });
 
         Transform spawn = Obj("Spawn", x: 8).transform;
         spawn.gameObject.AddComponent<libera_spawn>();

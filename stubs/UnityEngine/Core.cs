@@ -390,7 +390,7 @@ namespace UnityEngine
                     var newList = (IList)Activator.CreateInstance(value.GetType());
                     foreach (object item in list) newList.Add(CopyValue(item, map));
                     return newList;
-                case Events.UnityEventBase ev: return ev.Copy();
+                case Events.UnityEventBase ev: return ev.Copy(map);
             }
             Type t = value.GetType();
             if (t.IsClass && t != typeof(string) && t.IsDefined(typeof(SerializableAttribute), false) && !(value is Delegate))

@@ -2,6 +2,7 @@
 // and a host clicks a button with onClick.Invoke().
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine.Events
 {
@@ -12,7 +13,8 @@ namespace UnityEngine.Events
     [Serializable]
     public abstract class UnityEventBase
     {
-        internal abstract UnityEventBase Copy();
+        /// <summary>Instantiate's copy: listeners on objects inside the clone call the copies.</summary>
+        internal abstract UnityEventBase Copy(Dictionary<Object, Object> map);
         public abstract void RemoveAllListeners();
     }
 
@@ -27,10 +29,11 @@ namespace UnityEngine.Events
         {
             foreach (UnityAction call in listeners.ToArray()) call();
         }
-        internal override UnityEventBase Copy()
+        internal override UnityEventBase Copy(Dictionary<Object, Object> map)
         {
             var copy = (UnityEvent)MemberwiseClone();
-            copy.listeners = new List<UnityAction>(listeners);
+            copy.listeners = listeners.Select(l => l.Target is Object o && map.TryGetValue(o, out Object mapped)
+                ? (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), mapped, l.Method) : l).ToList();
             return copy;
         }
     }
