@@ -103,6 +103,13 @@ public static class Scenes
         p.sprite = body.AddComponent<SpriteRenderer>();
         GameObject frente = Obj("posicao", body.transform, x: 0.5f);
         p.posicao_de_orc = frente;
+        p.referencia_sinal_sobre_cabeca = Obj("sinal", body.transform, y: 1);
+        p.fade_in_hp_bar = Add<fade_HP>(Obj("barra_hp", body.transform), f =>
+        {
+            f.x = p;
+            (f.image, f.image2) = (f.gameObject.AddComponent<Image>(), Obj("fundo", f.transform).AddComponent<Image>());
+            (f.cheveron01, f.cheveron02, f.cheveron03) = (Obj("c1", f.transform).AddComponent<Image>(), Obj("c2", f.transform).AddComponent<Image>(), Obj("c3", f.transform).AddComponent<Image>());
+        });
         Add<Luta1>(body, l =>
         {
             l.Heroi = p;
@@ -164,11 +171,12 @@ public static class Scenes
         var p = Add<personagem>(root, c =>
         {
             c.name = name; c.HP = hp; c.max_hp = hp; c.Forca = 6; c.defesa = 2; c.destreza = 3;
-            c.valo_cabeca_de_orc = valor; c.inimigo = true;
+            c.valo_cabeca_de_orc = valor;
         });
         p.anim = root.AddComponent<Animator>();
         p.sprite = root.AddComponent<SpriteRenderer>();
         p.posicao_de_orc = Obj("posicao", root.transform, x: -0.5f);
+        p.referencia_sinal_sobre_cabeca = Obj("sinal", root.transform, y: 1);
         Add<IAinimigo_movimento>(root, ia =>
         {
             ia.este = p;

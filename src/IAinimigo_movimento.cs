@@ -487,8 +487,6 @@ public class IAinimigo_movimento : MonoBehaviour
         }
         else
         {
-            danosofrido(este.Forca);
-
             if (este.name == "Orc Elite")
             {
                 if (golpe_secundario)

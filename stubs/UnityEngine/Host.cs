@@ -39,6 +39,7 @@ namespace UnityEngine
             sceneBuilders.Clear();
             building = buildingAssets = 0;
             Time.Reset();
+            FrameSeconds = 1f / 30f;
             Physics2D.Reset();
             Input.Clear();
             SceneManager.Reset();
