@@ -92,7 +92,7 @@ public static class Scenes
         Action<GameObject, personagem> extra = null) => Host.Prefab(() =>
     {
         GameObject root = Obj(rootName);
-        GameObject body = Obj(rootName + "_corpo", root.transform, "Herois");
+        GameObject body = Obj(rootName, root.transform, "Herois");
         Box(body, 1, 1);
         var p = Add<personagem>(body, c =>
         {

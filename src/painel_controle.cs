@@ -54,6 +54,19 @@ public class painel_controle : MonoBehaviour
     }
     protected void visivell()
     {
+        if (painel_ativo == false)
+        {
+            painel.SetActive(true);
+            painel_ativo = true;
+            beingheld = false;
+        }
+        else
+        if (painel_ativo == true)
+        {
+            painel.SetActive(false);
+            painel_ativo = false;
+            beingheld = false;
+        }
     }
 
 

@@ -6,45 +6,6 @@ using Xunit;
 
 public class CombatTests : Engine
 {
-    private static void EnterLevel(Dados_jogador save = null)
-    {
-        SaveSystem.SaveGame(save ?? new Dados_jogador());
-        OpenMenu();
-        Host.LoadScene(2);
-        Host.Step(3);
-    }
-
-    /// <summary>An orc of the level's kind, placed at (x, y) with the name that picks its behaviour.</summary>
-    private static personagem Orc(float x, float y, string name = "Orc")
-    {
-        Transform prefab = Host.All<WaveSpawner>().First().waves[0].enemy;
-        personagem orc = Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity).GetComponent<personagem>();
-        orc.name = name;
-        return orc;
-    }
-
-    /// <summary>A hero of the level's buyable kinds (0 soldier, 1 pikeman, 2 arquebusier ... 5 archer).</summary>
-    private static personagem Hero(int kind, float x, float y)
-    {
-        GameObject prefab = GameObject.Find("Canvas_botoes").GetComponent<criar_novo_heroi>().Personagem[kind];
-        return Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity).GetComponentInChildren<personagem>();
-    }
-
-    private static GameObject Prefab(string name, System.Action<GameObject> make) => Host.Prefab(() =>
-    {
-        var go = new GameObject(name);
-        make(go);
-        return go;
-    });
-
-    private static GameObject Trigger(string name, float x, float y, float w = 1, float h = 1)
-    {
-        var go = new GameObject(name);
-        go.transform.position = new Vector3(x, y, 0);
-        Scenes.Box(go, w, h);
-        return go;
-    }
-
     [Fact]
     public void J15_orcs_walk_stop_at_contact_engage_the_selected_hero_strike_and_die_paying()
     {
@@ -148,7 +109,7 @@ public class CombatTests : Engine
     [Fact]
     public void J16_hero_melee_strikes_by_armour_heals_and_dies()
     {
-        EnterLevel(new Dados_jogador { Cura_passiva = true });
+        EnterLevel(save: new Dados_jogador { Cura_passiva = true });
         personagem hero = Hero(0, -3, 30);
         personagem orc = Orc(-1, 30);
         Host.Run(2.5f);
@@ -248,7 +209,7 @@ public class CombatTests : Engine
     public void J17_arquebusier_archer_and_musketeer_shoot_the_orcs()
     {
         Host.FrameSeconds = 1f / 120f;
-        EnterLevel(new Dados_jogador { Disparo_mosqueteiro = true });
+        EnterLevel(save: new Dados_jogador { Disparo_mosqueteiro = true });
         GameObject bullet = Prefab("bala", g => { Scenes.Box(g, 0.5f, 0.5f); g.AddComponent<projetil_arcabuz>().projetil = 30; });
 
         // Arquebusier: an orc in range makes it fire after 0.3 s, unless a hero stands in front.

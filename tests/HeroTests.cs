@@ -10,16 +10,6 @@ public class HeroTests : Engine
 {
     private readonly Dictionary<string, puzzle_pice> cards = new Dictionary<string, puzzle_pice>();
 
-    private void EnterLevel(int fase, Dados_jogador save, int coins = 0, bool selection = false)
-    {
-        SaveSystem.SaveGame(save);
-        PlayerPrefs.SetInt("moedasSave", coins);
-        OpenMenu();
-        if (selection) Host.RegisterScene(fase, () => { Scenes.Level(); AddSelectionScreen(); });
-        Host.LoadScene(fase);
-        Host.Run(0.2f);
-    }
-
     /// <summary>The level's team selection screen: four slots, hero cards, the upgrade menu and Ready.</summary>
     private void AddSelectionScreen()
     {
@@ -59,7 +49,7 @@ public class HeroTests : Engine
     [Fact]
     public void J12_team_selection_hands_the_dragged_heroes_to_the_buttons_with_the_upgrades()
     {
-        EnterLevel(2, new Dados_jogador { Slote_de_soldados01 = true, Reduzir_custos = true, cooldown_reduction = true }, selection: true);
+        EnterLevel(2, new Dados_jogador { Slote_de_soldados01 = true, Reduzir_custos = true, cooldown_reduction = true }, extra: AddSelectionScreen);
         Assert.Null(GameObject.Find("Canvas (1)"));
         Assert.Equal(0f, Time.timeScale);
         Assert.Equal("New_unity", GameObject.Find("Selecao_personagens").GetComponent<Animator>().playing);
@@ -97,7 +87,7 @@ public class HeroTests : Engine
     [Fact]
     public void J12_in_a_hunter_level_slots_three_and_four_need_no_upgrade_and_prices_stay()
     {
-        EnterLevel(57, new Dados_jogador { Reduzir_custos = true }, selection: true);
+        EnterLevel(57, new Dados_jogador { Reduzir_custos = true }, extra: AddSelectionScreen);
         Drag("arcabuz", "slot_3");
         Assert.True(GameObject.Find("slot_3").GetComponent<Puzzle_slot>().ocupado);
         Click("Button_Ready");
@@ -110,7 +100,7 @@ public class HeroTests : Engine
     [Fact]
     public void J13_buying_spawns_the_hero_takes_the_coins_and_runs_the_cooldown()
     {
-        EnterLevel(2, new Dados_jogador(), coins: 120);
+        EnterLevel(2, coins: 120);
         var started = new List<object>();
         var cancelled = 0;
         GameObject vs = GameObject.Find("compra_de_heroi");

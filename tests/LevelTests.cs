@@ -7,26 +7,12 @@ using Xunit;
 
 public class LevelTests : Engine
 {
-    /// <summary>Starts the game on its menu with this save and these coins, then loads the level.</summary>
-    private static void EnterLevel(int fase, Dados_jogador save = null, int coins = 0)
-    {
-        SaveSystem.SaveGame(save ?? new Dados_jogador());
-        PlayerPrefs.SetInt("moedasSave", coins);
-        OpenMenu();
-        Host.LoadScene(fase);
-        Host.Step(3);
-    }
-
-    private static Transform OrcPrefab => Host.All<WaveSpawner>().First().waves[0].enemy;
-
-    private static GameObject Orc(float x, float y) => Object.Instantiate(OrcPrefab, new Vector3(x, y, 0), Quaternion.identity).gameObject;
-
     /// <summary>An orc away from the fight falls: it pays its coins and counts as a kill.</summary>
     private static void KillOrc()
     {
-        GameObject orc = Orc(4, 10);
+        personagem orc = Orc(4, 10);
         Host.Step();
-        orc.GetComponent<personagem>().HP = 0;
+        orc.HP = 0;
         Host.Step(2);
     }
 
@@ -142,7 +128,7 @@ public class LevelTests : Engine
         Assert.Equal(1, Level_manager.inst.vidas);
         Assert.False(Shown("objetivo"));
 
-        GameObject passing = Orc(0, -30);
+        GameObject passing = Orc(0, -30).gameObject;
         Host.Step(2);
         Assert.True(passing == null);
         Assert.Equal(1, Level_manager.inst.vidas);
