@@ -127,7 +127,6 @@ namespace UnityEngine
         public T GetComponent<T>() => components.Where(c => c.alive).OfType<T>().FirstOrDefault();
         public T GetComponentInChildren<T>() => transform.GetComponentInChildren<T>();
         public T GetComponentInParent<T>() => transform.GetComponentInParent<T>();
-        public T[] GetComponents<T>() => components.Where(c => c.alive).OfType<T>().ToArray();
 
         public static GameObject Find(string name)
             => Host.SceneObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == name);
@@ -159,18 +158,15 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value = null) => gameObjectRef.SendMessage(methodName, value);
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal readonly List<Transform> children = new List<Transform>();
         private Transform parentRef;
         public Vector3 localPosition;
         public Quaternion localRotation = Quaternion.identity;
-        public Vector3 localScale = new Vector3(1, 1, 1);
 
         public Transform parent { get => parentRef; set => SetParent(value, true); }
-        public Transform root => parentRef == null ? this : parentRef.root;
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
+        internal Transform root => parentRef == null ? this : parentRef.root;
 
         public Vector3 position
         {
@@ -185,9 +181,7 @@ namespace UnityEngine
         }
 
         public Vector3 right => rotation * new Vector3(1, 0, 0);
-        public Vector3 up => rotation * new Vector3(0, 1, 0);
 
-        public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
         {
             Vector3 world = position;
@@ -202,11 +196,8 @@ namespace UnityEngine
         }
 
         public void Translate(Vector3 translation) => position = position + translation;
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
 
         public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
-
-        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
         internal IEnumerable<Transform> SelfAndDescendants()
         {
@@ -251,7 +242,7 @@ namespace UnityEngine
                     Host.Invoke(mb, value ? "OnEnable" : "OnDisable", null);
             }
         }
-        public bool isActiveAndEnabled => enabled && gameObject != null && gameObject.activeInHierarchy;
+        internal bool isActiveAndEnabled => enabled && gameObject != null && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
@@ -267,9 +258,6 @@ namespace UnityEngine
             return co;
         }
 
-        public void StopAllCoroutines() => coroutines.Clear();
-
-        public static void print(object message) => Debug.Log(message);
     }
 
     public class YieldInstruction { }

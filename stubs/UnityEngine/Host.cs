@@ -107,8 +107,6 @@ namespace UnityEngine
         public static List<T> All<T>() where T : Component
             => SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().Where(c => c.alive).ToList();
 
-        public static GameObject Find(string name) => objects.FirstOrDefault(g => g.alive && !g.isAsset && g.name == name);
-
         private static void Frame()
         {
             Time.Advance(FrameSeconds);
@@ -297,7 +295,6 @@ namespace UnityEngine
             map[source.transform] = copy.transform;
             copy.transform.localPosition = source.transform.localPosition;
             copy.transform.localRotation = source.transform.localRotation;
-            copy.transform.localScale = source.transform.localScale;
             if (parent != null) copy.transform.SetParent(parent, false);
             foreach (Component c in source.components.Skip(1).Where(c => c.alive))
             {

@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         public bool isTrigger;
         public Vector2 offset;
-        internal virtual Vector2 HalfSize => Vector2.zero;
+        internal virtual Vector2 HalfSize => new Vector2(0, 0);
         internal Vector2 Center => (Vector2)transform.position + offset;
     }
 
@@ -36,9 +36,6 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Collider2D collider { get; internal set; }
-        public float distance { get; internal set; }
-        public Transform transform => collider?.transform;
-        public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
     }
 
     public static class Physics2D
@@ -83,9 +80,6 @@ namespace UnityEngine
             if (to.alive && to.gameObject.activeInHierarchy) to.gameObject.SendMessage(message, other);
         }
 
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) => Raycast(origin, direction, float.PositiveInfinity, -1);
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) => Raycast(origin, direction, distance, -1);
-
         /// <summary>The nearest rectangle on the mask's layers that the ray meets; one the ray starts in is met at 0.</summary>
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
         {
@@ -100,7 +94,7 @@ namespace UnityEngine
                 float tMin = 0, tMax = distance;
                 if (!Slab(origin.x, direction.x, min.x, max.x, ref tMin, ref tMax)) continue;
                 if (!Slab(origin.y, direction.y, min.y, max.y, ref tMin, ref tMax)) continue;
-                if (tMin < bestT) { bestT = tMin; best = new RaycastHit2D { collider = c, distance = tMin }; }
+                if (tMin < bestT) { bestT = tMin; best = new RaycastHit2D { collider = c }; }
             }
             return best;
         }

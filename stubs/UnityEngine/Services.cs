@@ -15,19 +15,17 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float deltaTime { get; private set; }
         public static float time { get; private set; }
-        public static int frameCount { get; private set; }
 
         internal static void Advance(float seconds)
         {
             deltaTime = seconds * timeScale;
             time += deltaTime;
-            frameCount++;
         }
 
-        internal static void Reset() { timeScale = 1f; deltaTime = 0; time = 0; frameCount = 0; }
+        internal static void Reset() { timeScale = 1f; deltaTime = 0; time = 0; }
     }
 
-    public enum KeyCode { None = 0, Escape = 27, Space = 32, Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5 }
+    public enum KeyCode { Alpha1 = 49, Alpha2 = 50 }
 
     public static class Input
     {
@@ -83,7 +81,6 @@ namespace UnityEngine
 
         public static int GetInt(string key) => int.TryParse(Get(key), out int v) ? v : 0;
         public static string GetString(string key) => Get(key) ?? "";
-        public static bool HasKey(string key) => Get(key) != null;
         public static void SetInt(string key, int value) { Get(key); values[key] = value.ToString(); Write(); }
         public static void SetString(string key, string value) { Get(key); values[key] = value; Write(); }
         public static void DeleteAll() { Get(""); values.Clear(); Write(); }
