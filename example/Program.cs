@@ -74,8 +74,9 @@ Show("End of the wave",
     $"orcs left to defeat: {Level_manager.inst.win}, lives: {Level_manager.inst.vidas}, coins: {scoremanager.instance.moedas}",
     $"victory panel shown: {GameObject.Find("vitoria") != null}, defeat panel shown: {GameObject.Find("Derrota") != null}",
     $"highest level unlocked in the save: {SaveSystem.LoadPlayer().level}");
+// What Unity's console would show: exceptions that scripts threw (the frame went on).
 foreach (string m in Debug.Messages.Where(m => m.StartsWith("Exception")).Distinct().Take(5))
-    Console.WriteLine("  log: " + string.Join(" | ", m.Split("\n").Take(3)));
+    Console.WriteLine("  console: " + string.Join(" | ", m.Split("\n").Take(2)));
 
 static int SceneManagerIndex() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex;
 
