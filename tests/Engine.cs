@@ -85,12 +85,4 @@ public abstract class Engine : IDisposable
         Input.PressMouse(0, go.transform.position);
         go.SendMessage("OnMouseDown");
     }
-
-    /// <summary>A GameObject with the given components, made as a scene makes it.</summary>
-    protected static GameObject Make(string name, params Type[] components)
-    {
-        var go = new GameObject(name);
-        foreach (Type t in components) go.AddComponent(t);
-        return go;
-    }
 }
