@@ -327,6 +327,7 @@ public class Level_manager : MonoBehaviour
           jogocomecou = true;
          UImanager.inst.StartUI();
         temporario = ondeEstou.instance.fase;
+        headhunter = temporario>=57 && temporario<=63;//flag da fase iniciada
         if(temporario == 2)
         {
             vidas = 3;

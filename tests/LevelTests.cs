@@ -224,6 +224,35 @@ public class LevelTests : Engine
     }
 
     [Fact]
+    public void J24_the_kept_level_manager_takes_the_hunter_rule_from_the_level_it_starts()
+    {
+        Host.RegisterScene(50, Scenes.Level);
+        Host.RegisterScene(57, Scenes.Level);
+        EnterLevel(57);
+        Host.LoadScene(49);
+        Host.Step(3);
+
+        // A survival level after a hunter level: losing every life is a loss.
+        Host.LoadScene(50);
+        Host.Step(3);
+        for (int i = 0; i < 3; i++) Level_manager.inst.reduz_vidas();
+        Host.Run(0.5f);
+        Assert.True(Shown("Derrota"));
+        Assert.False(Shown("vitoria"));
+        Click("menu_retorne");
+        Host.Step(3);
+        Assert.Equal(48, SceneIndex());
+
+        // In a hunter level, losing every life to the goals is the win.
+        Host.LoadScene(57);
+        Host.Step(3);
+        for (int i = 0; i < 2; i++) Level_manager.inst.reduz_vidas();
+        Host.Run(0.5f);
+        Assert.True(Shown("vitoria"));
+        Assert.False(Shown("Derrota"));
+    }
+
+    [Fact]
     public void J25_veterans_earn_chevrons_apply_bought_upgrades_and_are_saved()
     {
         EnterLevel(2, new Dados_jogador
