@@ -260,7 +260,6 @@ public class criar_novo_heroi : MonoBehaviour
 					cont = 0;
 					zero_botao.botao_clicavel = true;
 					zero_botao.controlador = true;
-					novounit.quantidade_heroi_btn00--;
 					novounit.atualiza_UI();
 				}
 				if (botoes == 1 && primeiro_botao.controlador == false
@@ -277,7 +276,6 @@ public class criar_novo_heroi : MonoBehaviour
 					cont2 = 0;
 					primeiro_botao.botao_clicavel = true;
 					primeiro_botao.controlador = true;
-					novounit.quantidade_heroi_btn01--;
 					novounit.atualiza_UIlanceiro();
 				}
 				if (botoes == 2 && segundo_botao.controlador == false
@@ -294,7 +292,6 @@ public class criar_novo_heroi : MonoBehaviour
 					cont3 = 0;
 					segundo_botao.botao_clicavel = true;
 					segundo_botao.controlador = true;
-					novounit.quantidade_heroi_btn02--;
 					novounit.atualiza_UIstirador();
 				}
 
@@ -312,7 +309,6 @@ public class criar_novo_heroi : MonoBehaviour
 					cont4 = 0;
 					terceiro_botao.botao_clicavel = true;
 					terceiro_botao.controlador = true;
-					novounit.quantidade_heroi_btn03--;
 					novounit.atualiza_UIcavaleiro();
 				}
 				// delete os dados da unidadeque o player pode comprar

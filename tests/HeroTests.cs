@@ -157,6 +157,24 @@ public class HeroTests : Engine
         Host.Step();
         Assert.Null(GameObject.Find("caixa(Clone)"));
         Assert.Equal(520, scoremanager.instance.moedas);
+
+        // Three soldiers placed (their cursor images gone) at 50 raise the price to 75; a fourth bought
+        // at 75 and cancelled: the count and the price go back to 3 and 75.
+        for (int i = 0; i < 3; i++)
+        {
+            Click("BTN_00");
+            Host.Step();
+            Object.Destroy(GameObject.Find("caixa_mouse(Clone)"));
+            Host.Run(10.5f);
+        }
+        Assert.Equal(370, scoremanager.instance.moedas);
+        Click("BTN_00");
+        Host.Step();
+        Input.PressMouse(0, Vector3.zero);
+        Host.Step(2);
+        Assert.Equal(370, scoremanager.instance.moedas);
+        Assert.Equal(3, selecionar.instance.quantidade_heroi_btn00);
+        Assert.Equal(75, selecionar.instance.custo_unidade_1);
     }
 
     [Fact]
