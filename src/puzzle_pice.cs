@@ -76,21 +76,25 @@ public class puzzle_pice : MonoBehaviour
             {
                 _slot.GetComponent<Puzzle_slot>().ocupado = false;
                 slot01 = false;
+                btn.heroi_no_btn_01 = null;
             }
             if (slot02)
             {
                 _slot2.GetComponent<Puzzle_slot>().ocupado = false;
                 slot02 = false;
+                btn.heroi_no_btn_02 = null;
             }
             if (slot03)
             {
                 _slot3.GetComponent<Puzzle_slot>().ocupado = false;
                 slot03 = false;
+                btn.heroi_no_btn_03 = null;
             }
             if (slot04)
             {
                 _slot4.GetComponent<Puzzle_slot>().ocupado = false;
                 slot04 = false;
+                btn.heroi_no_btn_04 = null;
             }
 
             transform.position = _originalPosition.transform.position;

@@ -60,6 +60,10 @@ public class HeroTests : Engine
         toggle.selecao();
         Assert.Equal("New_unity_back", GameObject.Find("MENU - upgrade").GetComponent<Animator>().playing);
 
+        // A card clicked out of slot 2 leaves it empty.
+        Drag("lanceiro", "slot_1");
+        cards["lanceiro"].SendMessage("OnMouseDown");
+        cards["lanceiro"].SendMessage("OnMouseUp");
         Drag("lanceiro", "slot_0");
         Drag("caixa", "slot_2");
         // Slot 4 is locked without its upgrade: the card goes home.
