@@ -52,6 +52,7 @@ public class detector_orc_cacador : MonoBehaviour
                     enemyHandlerList[0] = enemyHandlerList[i];
                     i = cont;
                     heroi = enemyHandlerList[0];
+                    este.anim.SetBool("disparo", true);
                 }
             }
         }

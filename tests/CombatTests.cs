@@ -350,7 +350,15 @@ public class CombatTests : Engine
         Assert.True(hunter.anim.GetBool("disparo"));
         for (int i = 0; i < 6; i++) { bow.Aestocada(); Host.Run(1.5f); }
         Assert.True(target.HP < 1000);
+
+        // The target walks away: the next hero in range is shot at, then none is left.
+        personagem musketeer = Hero(4, 1, 60);
+        Host.Step();
         target.transform.parent.position = new Vector3(0, 200, 0);
+        Host.Step(2);
+        Assert.True(spotter.heroi == musketeer);
+        Assert.True(hunter.anim.GetBool("disparo"));
+        musketeer.transform.parent.position = new Vector3(0, 200, 0);
         Host.Step(2);
         Assert.True(spotter.heroi == null);
         Assert.False(hunter.anim.GetBool("disparo"));
