@@ -403,8 +403,8 @@ public static class Scenes
             w.spawnPoints = new[] { spawn };
             w.waves = new[] { new WaveSpawner.Wave { name = "primeira", enemy = OrcPrefab().transform, count = 4, rate = 0.5f, valor = 0, timenextWaves = 10 } };
         });
-        Add<barra_onda>(Obj("barra_onda", painel.transform), b => b.gameObject.AddComponent<Image>());
-        Add<vidas_fase>(Obj("vidas", painel.transform), v => Host.Set(v, "vida", v.gameObject.AddComponent<Text>()));
+        Add<barra_onda>(Obj("barra_onda", hud.transform), b => b.gameObject.AddComponent<Image>());
+        Add<vidas_fase>(Obj("vidas", hud.transform), v => Host.Set(v, "vida", v.gameObject.AddComponent<Text>()));
         GameObject fim = Obj("fim_da_linha", x: -9);
         Box(fim, 1, 4);
         fim.AddComponent<fim_da_linha_cod>();

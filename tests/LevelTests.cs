@@ -53,6 +53,8 @@ public class LevelTests : Engine
         Assert.False(Shown("new_unit"));
         Assert.True(Shown("Panel"));
         Assert.Equal(1f, Time.timeScale);
+        Assert.Equal("3", Text("vidas"));
+        Assert.Equal(20f, barra_onda.instance.HP_Full);
     }
 
     [Fact]
