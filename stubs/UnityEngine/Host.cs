@@ -82,7 +82,7 @@ namespace UnityEngine
             finally { building--; buildingAssets--; }
         }
 
-        /// <summary>Runs frames: triggers, Start, Update, coroutines, LateUpdate, then destroys and scene loads.</summary>
+        /// <summary>Runs frames: Start, triggers, Update, coroutines, LateUpdate, then destroys and scene loads.</summary>
         public static void Step(int frames = 1)
         {
             for (int i = 0; i < frames; i++) Frame();
@@ -110,9 +110,9 @@ namespace UnityEngine
         private static void Frame()
         {
             Time.Advance(FrameSeconds);
+            StartNew();
             Physics2D.SendTriggers(SceneObjects().Where(g => g.activeInHierarchy).ToList());
-            foreach (MonoBehaviour mb in Behaviours())
-                if (!mb.started && mb.alive && mb.isActiveAndEnabled) { mb.started = true; Invoke(mb, "Start", null); }
+            StartNew();
             foreach (MonoBehaviour mb in Behaviours())
                 if (mb.started && mb.alive && mb.isActiveAndEnabled) Invoke(mb, "Update", null);
             foreach (MonoBehaviour mb in Behaviours())
@@ -122,6 +122,13 @@ namespace UnityEngine
                 if (mb.started && mb.alive && mb.isActiveAndEnabled) Invoke(mb, "LateUpdate", null);
             Input.Clear();
             EndOfFrame();
+        }
+
+        /// <summary>Start, before the physics step and, for behaviours the trigger messages made, before Update.</summary>
+        private static void StartNew()
+        {
+            foreach (MonoBehaviour mb in Behaviours())
+                if (!mb.started && mb.alive && mb.isActiveAndEnabled) { mb.started = true; Invoke(mb, "Start", null); }
         }
 
         private static void EndOfFrame()
