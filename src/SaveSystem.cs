@@ -1,4 +1,6 @@
+using System.Formats.Nrbf;
 using System.IO;//manipulacao de arquivos
+using System.Reflection;
 
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
@@ -36,10 +38,12 @@ public static class SaveSystem
         string path = Application.persistentDataPath + "/player.fun";
         if(File.Exists(path))//se existir um save
         {
-            BinaryFormatter formatter = new BinaryFormatter();
-            FileStream stream = new FileStream(path,FileMode.Open);
-            Dados_jogador data = formatter.Deserialize(stream)as Dados_jogador;
-            stream.Close();
+            // O arquivo e lido como dados (NrbfDecoder), sem criar objetos: so um Dados_jogador e seus campos simples.
+            using FileStream stream = new FileStream(path,FileMode.Open);
+            ClassRecord registro = NrbfDecoder.DecodeClassRecord(stream);
+            if (!registro.TypeNameMatches(typeof(Dados_jogador))) return null;
+            Dados_jogador data = new Dados_jogador();
+            foreach (FieldInfo campo in typeof(Dados_jogador).GetFields()) campo.SetValue(data, registro.GetRawValue(campo.Name));
             return data;
         }
         else
