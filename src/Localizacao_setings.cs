@@ -18,7 +18,8 @@ public class Localizacao_setings : MonoBehaviour
 
     public void Start()
     {
-        lingua.value = 28;
+        lingua.value = PlayerPrefs.GetInt("lingua", 28);//a lingua salva; 28 na primeira vez
+        SetselectedLocale(LocalizationSettings.AvailableLocales.Locales[lingua.value]);
     }
 
 
@@ -26,9 +27,9 @@ public class Localizacao_setings : MonoBehaviour
     public void linguageset(int qualitindex)
     {
 
-        // GetInt returns 0 for a missing key, so on a first run, picking index 0 neither saves nor
-        // changes the locale. An index outside AvailableLocales.Locales throws.
-        if (PlayerPrefs.GetInt("lingua") != qualitindex)//so entra aqui se o valor salvado ou o tempo seja diferente do qual esta indo para se
+        // A missing key reads as -1, so any first pick is saved. An index outside
+        // AvailableLocales.Locales throws.
+        if (PlayerPrefs.GetInt("lingua", -1) != qualitindex)//so entra aqui se o valor salvado ou o tempo seja diferente do qual esta indo para se
         {
                PlayerPrefs.SetInt("lingua", qualitindex);
 

@@ -161,13 +161,20 @@ public class MenuTests : Engine
         var language = GameObject.Find("menu").GetComponent<Localizacao_setings>();
         Assert.Equal(28, GameObject.Find("lingua").GetComponent<Dropdown>().value);
 
+        // On a first run, index 0 is a choice like any other.
         language.linguageset(0);
-        Assert.Null(LocalizationSettings.SelectedLocale);
+        Assert.Equal("ar", LocalizationSettings.SelectedLocale.name);
+        Assert.Equal(0, PlayerPrefs.GetInt("lingua"));
         language.linguageset(7);
         Assert.Equal("en", LocalizationSettings.SelectedLocale.name);
         Assert.Equal(7, PlayerPrefs.GetInt("lingua"));
-        language.linguageset(28);
-        Assert.Equal(LocalizationSettings.AvailableLocales.Locales[28], LocalizationSettings.SelectedLocale);
+
+        // The game started again shows and applies the saved language.
+        Host.Reset(SaveFolder, typeof(SaveSystem).Assembly);
+        OpenMenu();
+        Assert.Equal(7, GameObject.Find("lingua").GetComponent<Dropdown>().value);
+        Assert.Equal("en", LocalizationSettings.SelectedLocale.name);
+        Assert.Equal(7, PlayerPrefs.GetInt("lingua"));
     }
 
     [Fact]

@@ -79,7 +79,7 @@ namespace UnityEngine
             return values.TryGetValue(key, out string v) ? v : null;
         }
 
-        public static int GetInt(string key) => int.TryParse(Get(key), out int v) ? v : 0;
+        public static int GetInt(string key, int defaultValue = 0) => int.TryParse(Get(key), out int v) ? v : defaultValue;
         public static string GetString(string key) => Get(key) ?? "";
         public static void SetInt(string key, int value) { Get(key); values[key] = value.ToString(); Write(); }
         public static void SetString(string key, string value) { Get(key); values[key] = value; Write(); }
