@@ -48,7 +48,7 @@ public static class SaveSystem
         }
         else
         {
-            return null;
+            return new Dados_jogador();//sem save ainda: os dados de um jogo novo, como new_game grava
         }
     }
 

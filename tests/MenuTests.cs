@@ -254,5 +254,13 @@ public class MenuTests : Engine
         GameObject.Find("Survival_manager").GetComponent<Survival_manager>().voltarmenu();
         Host.Step();
         Assert.Equal(0, SceneIndex());
+
+        // With no save yet, the map select opens with only the first map.
+        SaveSystem.deletar();
+        Host.LoadScene(48);
+        Host.Step();
+        survival = GameObject.Find("Survival_manager").GetComponent<Survival_manager>();
+        Assert.True(survival.fase01.interactable);
+        Assert.False(survival.fase02.interactable);
     }
 }

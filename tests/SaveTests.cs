@@ -21,7 +21,7 @@ public class SaveTests : Engine
 
         SaveSystem.deletar();
         Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "player.fun")));
-        Assert.Null(SaveSystem.LoadPlayer());
+        Assert.Equal(0, SaveSystem.LoadPlayer().level);
     }
 
     [Fact]
