@@ -154,12 +154,12 @@ public class WaveSpawner : MonoBehaviour
     {
         state = SpawnState.SPAWNING;
         List<int> lista = new List<int>();
-        // Wave is a class, so this consumes count on the stored entry itself, leaving it at 0
-        // afterwards.
-        while (_wave.count != 0)
+        // Counts down a copy: Wave is a class, so the stored count stays for when the waves repeat.
+        int count = _wave.count;
+        while (count != 0)
         {
             lista.Add(1);
-            _wave.count--;
+            count--;
         }
         foreach (int u in lista)
         {

@@ -85,6 +85,11 @@ public class LevelTests : Engine
         Assert.True(gerente_audio.inst.sons_musica_climax.isPlaying);
         Assert.False(gerente_audio.inst.sons_musica.isPlaying);
 
+        // After the last wave the waves repeat, each with its enemies again.
+        Host.Run(3f);
+        Assert.InRange(spawner.quantas_criaturas, 5, 7);
+        spawner.enabled = false;
+
         // Keys 1 and 2 spawn at the first and the second point.
         Host.Build(() =>
         {
@@ -99,7 +104,7 @@ public class LevelTests : Engine
         Host.Step();
         Assert.Equal(before + 1, Host.All<IAinimigo_movimento>().Count);
         Assert.Contains(Host.All<IAinimigo_movimento>(), o => o.transform.position.y == 20);
-        Assert.Equal(25f, barra_onda.instance.hP_atual);
+        Assert.Equal(29f - spawner.quantas_criaturas, barra_onda.instance.hP_atual);
     }
 
     [Fact]
