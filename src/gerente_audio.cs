@@ -151,7 +151,7 @@ public class gerente_audio : MonoBehaviour
         if (!para_play_derrota && !para_play_vitoria)
 
         {
-            // With fase 1, every music source is stopped on every frame.
+            // With fase 1, every music source is stopped on every frame, and none is started.
             if (ondeEstou.instance.fase == 1 )
             {
                 sons_musica_vitoria_derrota.Stop();
@@ -161,7 +161,7 @@ public class gerente_audio : MonoBehaviour
             }
 
             // With fase 0, the third victory/defeat clip is played again each time it finishes.
-            if (ondeEstou.instance.fase == 0 && !sons_musica_vitoria_derrota.isPlaying)
+            else if (ondeEstou.instance.fase == 0 && !sons_musica_vitoria_derrota.isPlaying)
             {
                 sons_musica.Stop();
                 sons_musica_climax.Stop();

@@ -105,6 +105,12 @@ public class LevelTests : Engine
         Assert.Equal(before + 1, Host.All<IAinimigo_movimento>().Count);
         Assert.Contains(Host.All<IAinimigo_movimento>(), o => o.transform.position.y == 20);
         Assert.Equal(29f - spawner.quantas_criaturas, barra_onda.instance.hP_atual);
+
+        // The level select keeps every track silent, though the climax flag is still set.
+        Host.LoadScene(1);
+        Host.Step(2);
+        Assert.True(gerente_audio.inst.climax);
+        Assert.False(gerente_audio.inst.sons_musica_climax.isPlaying);
     }
 
     [Fact]
