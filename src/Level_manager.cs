@@ -54,6 +54,11 @@ public class Level_manager : MonoBehaviour
         SceneManager.sceneLoaded += Carregar;//chama sempre que uma scena é carregada
     }
 
+    private void OnDestroy()
+    {
+        SceneManager.sceneLoaded -= Carregar;//copias destruidas nao respondem mais
+    }
+
      // Start is called before the first frame update
      void Start()
     {

@@ -68,6 +68,10 @@ public class UImanager : MonoBehaviour
         
         
     }
+    private void OnDestroy()
+    {
+        SceneManager.sceneLoaded -= Carregar;
+    }
     public void StartUI()
     {
 

@@ -39,9 +39,12 @@ public class LevelTests : Engine
         Assert.True(Shown("Panel"));
         Assert.False(Shown("Derrota") || Shown("vitoria") || Shown("Pause") || Shown("loading"));
         Assert.Equal(1f, Time.timeScale);
+        int handlers = UnityEngine.SceneManagement.SceneManager.sceneLoaded.GetInvocationList().Length;
 
+        // The next level's manager copies destroy themselves and leave no scene-load handler behind.
         Host.LoadScene(3);
         Host.Step(3);
+        Assert.Equal(handlers, UnityEngine.SceneManagement.SceneManager.sceneLoaded.GetInvocationList().Length);
         Assert.Equal(3, Level_manager.inst.vidas);
         Assert.Equal(20, Level_manager.inst.win);
         Assert.Equal("New_unity", GameObject.Find("new_unit").GetComponent<Animator>().playing);
