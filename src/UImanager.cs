@@ -416,7 +416,7 @@ public class UImanager : MonoBehaviour
 
     void new_unit_event_pause()
     {
-        if (!Canvass)
+        if (!Canvass.activeSelf)
         {
             Canvass.SetActive(true);
             canva = true;
@@ -440,7 +440,7 @@ public class UImanager : MonoBehaviour
     }
     void pause_Return()
     {
-        if (!Canvass)
+        if (!Canvass.activeSelf)
         {
             Canvass.SetActive(true);
         }
@@ -450,7 +450,7 @@ public class UImanager : MonoBehaviour
     }
     IEnumerator EsperaPause()
     {
-        Canvass.SetActive(false);
+        Canvass.SetActive(true);
         yield return new WaitForSeconds(0.8f);
         pausepainel.SetActive(false);
     }

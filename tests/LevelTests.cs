@@ -226,11 +226,7 @@ public class LevelTests : Engine
         Host.Run(1f);
         Assert.False(Shown("Pause"));
         Assert.Equal(1f, Time.timeScale);
-
-        // Resuming leaves the HUD hidden; the menu toggle brings it back.
-        Assert.False(Shown("Panel"));
-        Click("BTN_PERGUNTAS");
-        Click("BTN_PERGUNTAS");
+        Assert.True(Shown("Panel"));
         Click("btn_pAUSE");
         Click("menu_back");
         Host.Step(2);
