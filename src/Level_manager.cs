@@ -83,7 +83,7 @@ public class Level_manager : MonoBehaviour
         if(controll == false)
         {
             if(vidas ==0){StartCoroutine(noo());}
-              if(win == 0)
+              else if(win == 0)//sem vidas no mesmo frame: so o fim acima, sem salvar a fase
             {
                 temp = ondeEstou.instance.fase;
                 data = SaveSystem.LoadPlayer();
@@ -714,7 +714,7 @@ public class Level_manager : MonoBehaviour
         UnlockSteamAchievement("NEW_ACHIEVEMENT_2_5");// PER. Criaturas das Trevas
       }
 
-      if(x > 10000)
+      if(x >= 10000)
       {
         if (!SteamManager.Initialized)
         {

@@ -216,6 +216,7 @@ public class game_manager : MonoBehaviour
         painel_audio.GetComponent<Animator>().Play("Dialog_anim");
 
         //volta para o MENU_Principal
+        exit.GetComponent<Button>().onClick.RemoveAllListeners();//um so retorno, mesmo abrindo o painel de novo
         exit.GetComponent<Button>().onClick.AddListener(() =>
         {
             volta_menu();
