@@ -53,6 +53,7 @@ public class Bufar_tropas_sc : MonoBehaviour
                     e.sprite.color = Color.red;
                 }
             }
+            enemyHandlerList.Clear();//cada tropa recebe um buff por grito, nao um a cada nova tropa
         
 
     }

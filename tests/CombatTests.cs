@@ -192,15 +192,14 @@ public class CombatTests : Engine
         Host.Step(3);
         Assert.False(lands.anim.GetBool("luta_interativa_1"));
 
-        // The battle cry buffs up to four heroes that carry ExplodeOncantact, once per grade.
+        // The battle cry buffs up to four heroes that carry ExplodeOncantact, one grade each.
         personagem[] troops = Enumerable.Range(0, 5).Select(i => Hero(0, 30 + 0.1f * i, 80)).ToArray();
         foreach (personagem t in troops) t.gameObject.AddComponent<ExplodeOncantact>();
         Host.Step();
         int forca = troops[0].Forca;
         Trigger("grito", 30, 80, 3, 3).AddComponent<Bufar_tropas_sc>();
         Host.Run(0.5f);
-        // Each hero that comes in buffs again all that came before it, up to three grades.
-        Assert.Equal(new[] { 0, 1, 2, 3, 3 }, troops.Select(t => t.Forca - forca).OrderBy(x => x));
+        Assert.Equal(new[] { 0, 1, 1, 1, 1 }, troops.Select(t => t.Forca - forca).OrderBy(x => x));
         Assert.Equal(Color.red.r, troops.First(t => t.foibufado).sprite.color.r);
         Assert.Null(GameObject.Find("grito"));
     }
