@@ -6,6 +6,8 @@ public class Personagens_veteranos : MonoBehaviour
 	private bool controlador01 = true;
 	private bool controlador02 = true;
 	private bool controlador03 = true;
+	// Upgrades ja somados ao personagem, para atualiza nao somar de novo//
+	private bool agrecividade_somada, forca_somada, defesa_somada, vitalidade_somada;
 
 
 	// PErsonagem modificado//
@@ -406,26 +408,30 @@ public class Personagens_veteranos : MonoBehaviour
 				if(headhunter == false)
 				{
 				//Agrecividade///
-				if(data.Agrecividade == true)
+				if(data.Agrecividade == true && !agrecividade_somada)
 				{
+					agrecividade_somada = true;
 					person.destreza ++;
 				}
 
 				//Força///
-				if(data.forca == true)
+				if(data.forca == true && !forca_somada)
 				{
+					forca_somada = true;
 					person.Forca ++;
 				}
 
 				//Defesa///
-				if(data.Defesa == true)
+				if(data.Defesa == true && !defesa_somada)
 				{
+					defesa_somada = true;
 					person.defesa ++;
 				}
 
 				//Vitalidade///
-				if(data.Vitalidade == true)
+				if(data.Vitalidade == true && !vitalidade_somada)
 				{
+					vitalidade_somada = true;
 					person.max_hp = person.max_hp + 10;
 					person.HP = person.HP + 10;
 				}
