@@ -117,7 +117,7 @@ public class Personagens_veteranos : MonoBehaviour
 				if( person.name == "Captain Aldrick")
 				{
 					//upa de nivel 100 a 500, 500 a 1000 e acima disso//
-					if(gerente_veteranos.aldrick_XP > 1000 && controlador03 == true)
+					if(gerente_veteranos.aldrick_XP >= 1000 && controlador03 == true)
 					{
 						controlador03 = false;
 						person.destreza += 1;
@@ -131,7 +131,7 @@ public class Personagens_veteranos : MonoBehaviour
 						upar.SetActive(true);
 					}
 
-					if(gerente_veteranos.aldrick_XP > 500 && gerente_veteranos.aldrick_XP < 1000 && controlador02 == true)
+					if(gerente_veteranos.aldrick_XP >= 500 && gerente_veteranos.aldrick_XP < 1000 && controlador02 == true)
 					{
 						controlador02 = false;
 						person.destreza += 1;
@@ -158,7 +158,7 @@ public class Personagens_veteranos : MonoBehaviour
 				if( person.name == "Pikeman")
 				{
 					//upa de nivel 100 a 500, 500 a 1000 e acima disso//
-					if(gerente_veteranos.Pikeman_XP > 1000 && controlador03 == true)
+					if(gerente_veteranos.Pikeman_XP >= 1000 && controlador03 == true)
 					{
 						controlador03 = false;
 						person.destreza += 1;
@@ -172,7 +172,7 @@ public class Personagens_veteranos : MonoBehaviour
 
 						upar.SetActive(true);
 					}
-					if(gerente_veteranos.Pikeman_XP > 500)
+					if(gerente_veteranos.Pikeman_XP >= 500)
 					{
 						if(gerente_veteranos.Pikeman_XP < 1000 && controlador02 == true)
 						{
@@ -203,7 +203,7 @@ public class Personagens_veteranos : MonoBehaviour
 				if( person.name == "Arquebusier")
 				{
 					//upa de nivel 100 a 500, 500 a 1000 e acima disso//
-					if(gerente_veteranos.atirador_XP > 1000 && controlador03 == true)
+					if(gerente_veteranos.atirador_XP >= 1000 && controlador03 == true)
 					{
 						controlador03 = false;
 						person.destreza += 1;
@@ -217,7 +217,7 @@ public class Personagens_veteranos : MonoBehaviour
 						upar.SetActive(true);
 					}
 
-					if(gerente_veteranos.atirador_XP > 500 && gerente_veteranos.atirador_XP < 1000 && controlador02 == true)
+					if(gerente_veteranos.atirador_XP >= 500 && gerente_veteranos.atirador_XP < 1000 && controlador02 == true)
 					{
 						controlador02 = false;
 						person.destreza += 1;
@@ -243,7 +243,7 @@ public class Personagens_veteranos : MonoBehaviour
 				if( person.name == "Knight")
 				{
 					//upa de nivel 100 a 500, 500 a 1000 e acima disso//
-					if(gerente_veteranos.Kinght_XP > 1000 && controlador03 == true)
+					if(gerente_veteranos.Kinght_XP >= 1000 && controlador03 == true)
 					{
 						controlador03 = false;
 						person.destreza += 1;
@@ -257,7 +257,7 @@ public class Personagens_veteranos : MonoBehaviour
 						upar.SetActive(true);
 					}
 
-					if(gerente_veteranos.Kinght_XP > 500 && gerente_veteranos.Kinght_XP < 1000 && controlador02 == true)
+					if(gerente_veteranos.Kinght_XP >= 500 && gerente_veteranos.Kinght_XP < 1000 && controlador02 == true)
 					{
 						controlador02 = false;
 						person.destreza += 1;
@@ -283,7 +283,7 @@ public class Personagens_veteranos : MonoBehaviour
 				if( person.name == "Musketeer")
 				{
 					//upa de nivel 100 a 500, 500 a 1000 e acima disso//
-					if(gerente_veteranos.Mosqueteiro_XP > 1000 && controlador03 == true)
+					if(gerente_veteranos.Mosqueteiro_XP >= 1000 && controlador03 == true)
 					{
 						controlador03 = false;
 						person.destreza += 1;
@@ -297,7 +297,7 @@ public class Personagens_veteranos : MonoBehaviour
 						upar.SetActive(true);
 					}
 
-					if(gerente_veteranos.Mosqueteiro_XP > 500 && gerente_veteranos.Mosqueteiro_XP < 1000 && controlador02 == true)
+					if(gerente_veteranos.Mosqueteiro_XP >= 500 && gerente_veteranos.Mosqueteiro_XP < 1000 && controlador02 == true)
 					{
 						controlador02 = false;
 						person.destreza += 1;
@@ -323,7 +323,7 @@ public class Personagens_veteranos : MonoBehaviour
 				if( person.name == "Archer")
 				{
 					//upa de nivel 100 a 500, 500 a 1000 e acima disso//
-					if(gerente_veteranos.arqueiro_XP > 1000 && controlador03 == true)
+					if(gerente_veteranos.arqueiro_XP >= 1000 && controlador03 == true)
 					{
 						controlador03 = false;
 						person.destreza += 1;
@@ -337,7 +337,7 @@ public class Personagens_veteranos : MonoBehaviour
 						upar.SetActive(true);
 					}
 
-					if(gerente_veteranos.arqueiro_XP > 500 && gerente_veteranos.arqueiro_XP < 1000 && controlador02 == true)
+					if(gerente_veteranos.arqueiro_XP >= 500 && gerente_veteranos.arqueiro_XP < 1000 && controlador02 == true)
 					{
 						controlador02 = false;
 						person.destreza += 1;
@@ -363,7 +363,7 @@ public class Personagens_veteranos : MonoBehaviour
 				if( person.name == "Landsknechts")
 				{
 					//upa de nivel 100 a 500, 500 a 1000 e acima disso//
-					if(gerente_veteranos.landsknect_XP > 1000 && controlador03 == true)
+					if(gerente_veteranos.landsknect_XP >= 1000 && controlador03 == true)
 					{
 						controlador03 = false;
 						person.destreza += 1;
@@ -377,7 +377,7 @@ public class Personagens_veteranos : MonoBehaviour
 						upar.SetActive(true);
 					}
 
-					if(gerente_veteranos.landsknect_XP > 500 && gerente_veteranos.landsknect_XP < 1000 && controlador02 == true)
+					if(gerente_veteranos.landsknect_XP >= 500 && gerente_veteranos.landsknect_XP < 1000 && controlador02 == true)
 					{
 						controlador02 = false;
 						person.destreza += 1;
