@@ -29,7 +29,7 @@ public class cavalar : MonoBehaviour
 
         position = transform.position;
         position.x = local_spauna.gameObject.transform.position.x;
-        gameObject.transform.Translate(new Vector2(position.x, 0));
+        transform.position = position;//no x do Spawn
     }
     public void z_galope()
     {

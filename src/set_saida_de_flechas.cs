@@ -22,7 +22,7 @@ public class set_saida_de_flechas : MonoBehaviour
 
         position = transform.position;
         position.x = local_spauna.gameObject.transform.position.x;
-        gameObject.transform.Translate(new Vector2(position.x, 0));
+        transform.position = position;//no x do Spawn
     }
     IEnumerator tempo()
     {

@@ -29,7 +29,7 @@ public class AbilityTests : Engine
         orc.GetComponent<IAinimigo_movimento>().speed = 0;
         orc.HP = 100;
         var archers = new GameObject("arqueiros");
-        archers.transform.position = new Vector3(0, 90, 0);
+        archers.transform.position = new Vector3(3, 90, 0);
         archers.AddComponent<disparar_flechas>().flecha = arrow;
         archers.AddComponent<set_saida_de_flechas>().pai = new GameObject("pai_arqueiros");
 
@@ -44,13 +44,14 @@ public class AbilityTests : Engine
         var charge = rider.AddComponent<cavalar>();
         charge.pai = new GameObject("pai_cavalaria");
         new GameObject("atraso").AddComponent<spaunar_delay>().heroi = charge;
-        personagem target = Orc(2, 110);
+        personagem target = Orc(12, 110);
         target.GetComponent<IAinimigo_movimento>().speed = 0;
         Host.Step();
+        // Both start at the Spawn marker's x (8), wherever they stood.
         Assert.Equal(8f, archers.transform.position.x);
-        Assert.Equal(-2f, rider.transform.position.x);
+        Assert.Equal(8f, rider.transform.position.x);
         Host.Run(0.5f);
-        Assert.Equal(-2f, rider.transform.position.x);
+        Assert.Equal(8f, rider.transform.position.x);
 
         RightClick();
         Assert.Equal(2, Host.All<flecha_da_chuva_de_flechas>().Count);
