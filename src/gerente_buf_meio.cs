@@ -83,7 +83,9 @@ public class gerente_buf_meio : MonoBehaviour
                     }
             
                 }
+                else { emcima = null; embaixo = null; controlador = false; }//sem buff: nada a tirar, pode verificar de novo
             }
+            else controlador = false;//em movimento ou um aliado saiu: pode verificar de novo
         }
         }
     }
@@ -99,6 +101,7 @@ public class gerente_buf_meio : MonoBehaviour
             temporario2 = aliado2.gameObject.GetComponentInParent<personagem>();
             StartCoroutine(parououpassoudireto());
         }
+        else controlador = false;//um aliado saiu antes: pode verificar de novo
         
         
     }

@@ -168,6 +168,17 @@ public class AbilityTests : Engine
         below.transform.parent.position = new Vector3(30, 158, 0);
         Host.Step(3);
         Assert.Equal(new[] { 5, 5, 5 }, new[] { middle.defesa, above.defesa, below.defesa });
+
+        // A flank that leaves before the formation is checked does not keep it from forming later.
+        Host.Run(1f);
+        below.transform.parent.position = new Vector3(0, 158, 0);
+        for (int i = 0; i < 600 && !(manager.acima && manager.abaixo); i++) Host.Step();
+        Host.Step();
+        below.transform.parent.position = new Vector3(30, 158, 0);
+        Host.Run(1f);
+        below.transform.parent.position = new Vector3(0, 158, 0);
+        Host.Run(4f);
+        Assert.Equal(new[] { 6, 6, 6 }, new[] { middle.defesa, above.defesa, below.defesa });
     }
 
     [Fact]
