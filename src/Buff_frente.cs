@@ -17,7 +17,7 @@ public class Buff_frente : MonoBehaviour
     {
         
         yield return new WaitForSeconds(0.5f);
-        if (!heroi.emmovimento && !temporario.emmovimento)//se o inimigo não estiver em movimento
+        if (colide && !heroi.emmovimento && !temporario.emmovimento)//se o inimigo não estiver em movimento e ninguem foi bufado ainda
             {
                 personagens_ao_redor_Herois = outro.gameObject.GetComponentInParent<personagem>();
                 personagens_ao_redor_Herois.defesa += 1;//bufando atras com mesmo personagem
@@ -49,7 +49,7 @@ public class Buff_frente : MonoBehaviour
     {
         if (!colide)                    //da release para receber os efeitos dos aliados 
         {
-            if (outro.gameObject.CompareTag("Herois") && personagens_ao_redor_Herois != null  || outro.gameObject.CompareTag("Herois"))
+            if (outro.gameObject.CompareTag("Herois") && personagens_ao_redor_Herois != null && outro.gameObject.GetComponentInParent<personagem>() == personagens_ao_redor_Herois)
             {
                 personagens_ao_redor_Herois.defesa -= 1;
                 personagens_ao_redor_Herois = null;

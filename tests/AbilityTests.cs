@@ -141,6 +141,18 @@ public class AbilityTests : Engine
         Host.Step(2);
         Assert.Equal(3, ahead.defesa);
 
+        // Two heroes that stop in front together: one gains the defence, and keeps it when the other goes.
+        personagem first = Hero(0, 3, 140), second = Hero(0, 3, 140);
+        Host.Run(1.5f);
+        Assert.Equal(new[] { 3, 4 }, new[] { first.defesa, second.defesa }.OrderBy(d => d));
+        personagem buffed = first.defesa == 4 ? first : second, other = buffed == first ? second : first;
+        other.transform.parent.position = new Vector3(30, 141, 0);
+        Host.Step(2);
+        Assert.Equal(4, buffed.defesa);
+        buffed.transform.parent.position = new Vector3(30, 142, 0);
+        Host.Step(2);
+        Assert.Equal(3, buffed.defesa);
+
         // Behind: two pikemen in a line both gain one strength.
         personagem back = Hero(1, 0, 150), behind = Hero(1, -3, 150);
         Sensor(behind);
