@@ -55,7 +55,7 @@ public class SelecionarCorrigido : MonoBehaviour
 
     public void atualiza_UI()
     {
-        // A count of 2 or fewer charges the fixed 50. Above that the cost is base times count over
+        // A count of 2 or fewer charges the base cost. Above that the cost is base times count over
         // 2, multiplied first so an odd count keeps its half: base 50 and count 3 give 150 / 2 =
         // 75.
         if (quantidade_caixa > 2)
@@ -64,7 +64,7 @@ public class SelecionarCorrigido : MonoBehaviour
         }
         else
         {
-            custo_unidade_1 = 50;
+            custo_unidade_1 = custo_unidade_1_base;
         }
     }
 
@@ -77,7 +77,7 @@ public class SelecionarCorrigido : MonoBehaviour
         }
         else
         {
-            custo_unidade_2 = 100;
+            custo_unidade_2 = custo_unidade_2_base;
         }
     }
 
@@ -89,7 +89,7 @@ public class SelecionarCorrigido : MonoBehaviour
         }
         else
         {
-            custo_unidade_3 = 150;
+            custo_unidade_3 = custo_unidade_3_base;
         }
     }
 
@@ -102,7 +102,7 @@ public class SelecionarCorrigido : MonoBehaviour
         }
         else
         {
-            custo_unidade_4 = 200;
+            custo_unidade_4 = custo_unidade_4_base;
         }
     }
 

@@ -1,6 +1,6 @@
 /*
  * Tracks one hero in this trigger. The first Herois collider to enter while the spot is free is
- * recorded and the spot is marked taken. Any Herois collider leaving frees it again.
+ * recorded and the spot is marked taken. That hero leaving frees it again.
  */
 using UnityEngine;
 
@@ -27,9 +27,8 @@ public class aqui_nao : MonoBehaviour
     void OnTriggerExit2D(Collider2D outro)//verifica qual objeto saiu
     {
 
-        if (outro.gameObject.CompareTag("Herois")&& livre==false)//checa as tags
+        if (outro.gameObject == a && livre==false)//so o heroi que ocupou
         {
-            // a still holds the last hero's object.
             HEROI = null;
             livre = true;
         }

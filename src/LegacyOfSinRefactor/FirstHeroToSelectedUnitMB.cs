@@ -15,5 +15,10 @@ namespace LegacyOfSinRefactor
             HeroMB.Created -= Hero_OnCreated;
             SelecionarProxy.SetSelectedUnit(hero.gameObject);
         }
+
+        private void OnDestroy()
+        {
+            HeroMB.Created -= Hero_OnCreated;
+        }
     }
 }
