@@ -34,6 +34,8 @@ public class detector_arqueiro : MonoBehaviour
 	}
 	public void OnTriggerExit2D(Collider2D collision)
 	{
+		int saiu = enemyHandlerList.IndexOf(collision.GetComponent<personagem>());
+		if (collision.gameObject.CompareTag("peleverde") && saiu > 0) enemyHandlerList.RemoveAt(saiu);//saiu um que nao era o alvo
 		if (collision.gameObject.CompareTag("peleverde") && orc != null && collision.gameObject == orc.gameObject)
 		{
 			orc = null;
@@ -55,6 +57,7 @@ public class detector_arqueiro : MonoBehaviour
 					if (enemyHandlerList[j] != null && enemyHandlerList[0] == null)
 					{
 						enemyHandlerList[0] = enemyHandlerList[j];
+						enemyHandlerList.RemoveAt(j);//passou para o alvo, sem deixar copia
 						j = i;
 						orc = enemyHandlerList[0];
 					}

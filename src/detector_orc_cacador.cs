@@ -29,6 +29,8 @@ public class detector_orc_cacador : MonoBehaviour
 
     public void OnTriggerExit2D(Collider2D collision)
     {
+        int saiu = enemyHandlerList.IndexOf(collision.GetComponent<personagem>());
+        if (collision.gameObject.CompareTag("Herois") && saiu > 0) enemyHandlerList.RemoveAt(saiu);//saiu um que nao era o alvo
         if (collision.gameObject.CompareTag("Herois") && heroi != null &&
             collision.gameObject == heroi.gameObject) // Ia matar o outro item !
         {
@@ -50,6 +52,7 @@ public class detector_orc_cacador : MonoBehaviour
                 if (enemyHandlerList[i] != null && enemyHandlerList[0] == null)
                 {
                     enemyHandlerList[0] = enemyHandlerList[i];
+                    enemyHandlerList.RemoveAt(i);//passou para o alvo, sem deixar copia
                     i = cont;
                     heroi = enemyHandlerList[0];
                     este.anim.SetBool("disparo", true);

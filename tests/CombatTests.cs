@@ -276,6 +276,19 @@ public class CombatTests : Engine
         Host.Step(2);
         Assert.False(sense.controlador);
 
+        // Orcs that leave the range, the target or another, are not aimed at again.
+        var pack = Enumerable.Range(0, 4).Select(i => Orc(3 + i, 70)).ToList();
+        foreach (personagem o in pack) o.GetComponent<IAinimigo_movimento>().speed = 0;
+        var wide = Trigger("detector_arqueiro", 5, 70, 8, 1).AddComponent<detector_arqueiro>();
+        wide.heroi = archer;
+        Host.Run(2.5f);
+        void Leave(personagem o) { pack.Remove(o); o.transform.position = new Vector3(40, 70, 0); Host.Step(2); }
+        Leave(pack.First(o => o != wide.orc));
+        Leave(wide.orc);
+        Assert.Contains(wide.orc, pack);
+        Leave(wide.orc);
+        Assert.Contains(wide.orc, pack);
+
         // Musketeer: the special shot with the upgrade, then a 50 s wait.
         personagem musketeer = Hero(4, 0, 80);
         var pistol = musketeer.gameObject.AddComponent<disparo_pistola>();
@@ -350,14 +363,20 @@ public class CombatTests : Engine
         for (int i = 0; i < 6; i++) { bow.Aestocada(); Host.Run(1.5f); }
         Assert.True(target.HP < 1000);
 
-        // The target walks away: the next hero in range is shot at, then none is left.
-        personagem musketeer = Hero(4, 1, 60);
+        // Heroes walk away, the target or another: the next hero still in range is shot at, then none is left.
+        personagem musketeer = Hero(4, 1, 60), knight = Hero(3, 1.5f, 60), soldier = Hero(0, 2, 60);
         Host.Step();
+        knight.transform.parent.position = new Vector3(0, 210, 0);
+        Host.Step(2);
         target.transform.parent.position = new Vector3(0, 200, 0);
         Host.Step(2);
-        Assert.True(spotter.heroi == musketeer);
+        Assert.Contains(spotter.heroi, new[] { musketeer, soldier });
         Assert.True(hunter.anim.GetBool("disparo"));
-        musketeer.transform.parent.position = new Vector3(0, 200, 0);
+        personagem next = spotter.heroi == musketeer ? soldier : musketeer;
+        spotter.heroi.transform.parent.position = new Vector3(0, 220, 0);
+        Host.Step(2);
+        Assert.True(spotter.heroi == next);
+        next.transform.parent.position = new Vector3(0, 230, 0);
         Host.Step(2);
         Assert.True(spotter.heroi == null);
         Assert.False(hunter.anim.GetBool("disparo"));
