@@ -35,7 +35,7 @@ public class golpe_espada : MonoBehaviour
                 other.GetComponent<personagem>().HP -= penetracaoarmadura + 3;
             }else if (other.GetComponent<personagem>().armadura > 0)
             {
-                other.GetComponent<personagem>().HP -= Forca + 4;
+                other.GetComponent<personagem>().HP -= Forca - 4;//a armadura reduz o golpe
             }
             else
             {

@@ -161,7 +161,7 @@ public class CombatTests : Engine
         }
         Host.Step(2);
         Assert.Equal(80, bare.HP);
-        Assert.Equal(76, armoured.HP);
+        Assert.Equal(84, armoured.HP);
         Assert.Equal(89, heavy.HP);
         Assert.Empty(Host.All<golpe_espada>());
 
