@@ -47,6 +47,7 @@ public class projetil_flecha : MonoBehaviour
 		if(target == null)
         {
 			Destroy(gameObject);
+			return;//o alvo sumiu: a flecha some sem ler o alvo
 		}
         if(tower != null)
         {
