@@ -9,7 +9,7 @@ public class estocada_landsknect : MonoBehaviour
     protected void OnTriggerStay2D(Collider2D collision)
     {
         alvoatual = collision.GetComponent<personagem>();
-        if (collision.gameObject.CompareTag("peleverde") && (!heroi.emmovimento && !heroi.LUTANDO_COM_ORC && !heroi.inimigo && alvoatual.HP > 0 && alvoatual != null))
+        if (collision.gameObject.CompareTag("peleverde") && (!heroi.emmovimento && !heroi.LUTANDO_COM_ORC && !heroi.inimigo && alvoatual != null && alvoatual.HP > 0))
         {
             heroi.anim.SetBool("luta_interativa_1", true);
             controlador = true;

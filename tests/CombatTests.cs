@@ -191,6 +191,12 @@ public class CombatTests : Engine
         Object.Destroy(near.gameObject);
         Host.Step(3);
         Assert.False(lands.anim.GetBool("luta_interativa_1"));
+        // A green-skinned part with no personagem of its own is no target.
+        int messages = Debug.Messages.Count;
+        Trigger("escudo_orc", 5, 47).tag = "peleverde";
+        Host.Step(2);
+        Assert.False(lands.anim.GetBool("luta_interativa_1"));
+        Assert.DoesNotContain(Debug.Messages.Skip(messages), m => m.StartsWith("Exception"));
 
         // The battle cry buffs up to four heroes that carry ExplodeOncantact, one grade each.
         personagem[] troops = Enumerable.Range(0, 5).Select(i => Hero(0, 30 + 0.1f * i, 80)).ToArray();
