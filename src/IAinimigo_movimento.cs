@@ -748,6 +748,10 @@ public class IAinimigo_movimento : MonoBehaviour
                 Level_manager.inst.That_is_one();
                 NUMERO_MORTOS = PlayerPrefs.GetInt("NUMERO_MORTOS") + 1;
             }
+            else
+            {
+                NUMERO_MORTOS = PlayerPrefs.GetInt("NUMERO_MORTOS");//no modo hunter nao conta, mas o total salvo fica
+            }
         }
 
         Instantiate(personagemmorrendo).transform.position = new Vector3(

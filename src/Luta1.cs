@@ -399,7 +399,7 @@ public class Luta1 : MonoBehaviour
 	public void compararstatos() 	{
 		if(alvoatual != null)
 			{
-				if( Heroi.HP >= 0 && alvoatual.HP >= 0)
+				if( Heroi.HP >= 0 && alvoatual.HP > 0)
 					{
 						sorte = numeroaleatorioo();
 						if((sorte + (Heroi.destreza - alvoatual.defesa) )>= 13)
