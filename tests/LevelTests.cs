@@ -294,7 +294,7 @@ public class LevelTests : Engine
         Assert.Equal(4 + 1, pikeman.defesa);
         Assert.Equal(60, pikeman.max_hp);
 
-        // Ready after the team selection updates the hero again: upgrades already applied are not added twice.
+        // Updated again, as Ready after the team selection does: upgrades already applied are not added twice.
         vet.atualiza();
         Assert.Equal(8 + 1 + 1, pikeman.destreza);
         Assert.Equal(7 + 1, pikeman.Forca);
