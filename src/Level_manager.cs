@@ -83,7 +83,7 @@ public class Level_manager : MonoBehaviour
         if(controll == false)
         {
             if(vidas ==0){StartCoroutine(noo());}
-              else if(win == 0)//sem vidas no mesmo frame: so o fim acima, sem salvar a fase
+              if(win == 0 && (vidas != 0 || headhunter))//derrota no mesmo frame nao salva; no hunter vidas 0 e a vitoria
             {
                 temp = ondeEstou.instance.fase;
                 data = SaveSystem.LoadPlayer();

@@ -191,6 +191,32 @@ public class LevelTests : Engine
         Click("procimofasewin");
         Host.Step(3);
         Assert.Equal(33, SceneIndex());
+
+        // The last orc taking the last life at the end line is a loss, and the level is not saved.
+        Click("Button_new_unit");
+        Level_manager.inst.atualiza(1);
+        for (int i = 0; i < 2; i++) Level_manager.inst.reduz_vidas();
+        Orc(-9, 0);
+        Host.Run(0.5f);
+        Assert.True(Shown("Derrota"));
+        Assert.Equal(33, SaveSystem.LoadPlayer().level);
+
+        // A hunter level is won by taking its goals: the last one leaves no lives and the map is saved as done.
+        Click("menu_retorne");
+        Host.RegisterScene(57, Scenes.Level);
+        Host.LoadScene(57);
+        Host.Step(3);
+        Host.Build(() =>
+        {
+            Trigger("objetivo", 0, 30).AddComponent<objetivo_hunt>();
+            Trigger("objetivo", 0, 40).AddComponent<objetivo_hunt>();
+        });
+        Orc(0, 30);
+        Orc(0, 40);
+        Host.Run(0.5f);
+        Assert.True(Shown("vitoria"));
+        Assert.True(SaveSystem.LoadPlayer().hunter_ponte_pequena);
+        Assert.Equal(58, SaveSystem.LoadPlayer().level);
     }
 
     [Fact]
