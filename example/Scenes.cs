@@ -335,7 +335,8 @@ public static class Scenes
     // ---- a story level ----------------------------------------------------------------------
 
     /// <summary>A level: the HUD and panels UImanager finds, the hero buttons, Aldrick holding the
-    /// line, one wave of four orcs from the right and the end line on the left.</summary>
+    /// line, one wave of four orcs from the right, the end line on the left and, left of it, the Spawn
+    /// marker where the cavalry and the rain's archers start.</summary>
     public static void Level()
     {
         Obj("Main Camera", tag: "MainCamera").AddComponent<Camera>();
@@ -395,7 +396,8 @@ public static class Scenes
 
         Add<nasce_o_heroi>(Obj("inicio_aldrick", x: -2), n => { n.heroi = AldrickPrefab(); n.este = n.gameObject; });
 
-        Transform spawn = Obj("Spawn", x: 8).transform;
+        Obj("Spawn", x: -10);
+        Transform spawn = Obj("spawn_orcs", x: 8).transform;
         spawn.gameObject.AddComponent<libera_spawn>();
         Add<WaveSpawner>(Obj("WaveSpawner"), w =>
         {

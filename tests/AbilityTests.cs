@@ -40,18 +40,18 @@ public class AbilityTests : Engine
         healer.AddComponent<Animator>();
         healer.AddComponent<cura>();
 
-        GameObject rider = Trigger("cavalaria", -10, 110, 2, 1);
+        GameObject rider = Trigger("cavalaria", -14, 110, 2, 1);
         var charge = rider.AddComponent<cavalar>();
         charge.pai = new GameObject("pai_cavalaria");
         new GameObject("atraso").AddComponent<spaunar_delay>().heroi = charge;
-        personagem target = Orc(12, 110);
+        personagem target = Orc(2, 110);
         target.GetComponent<IAinimigo_movimento>().speed = 0;
         Host.Step();
-        // Both start at the Spawn marker's x (8), wherever they stood.
-        Assert.Equal(8f, archers.transform.position.x);
-        Assert.Equal(8f, rider.transform.position.x);
+        // Both start at the Spawn marker's x (-10), left of the field, wherever they stood.
+        Assert.Equal(-10f, archers.transform.position.x);
+        Assert.Equal(-10f, rider.transform.position.x);
         Host.Run(0.5f);
-        Assert.Equal(8f, rider.transform.position.x);
+        Assert.Equal(-10f, rider.transform.position.x);
 
         RightClick();
         Assert.Equal(2, Host.All<flecha_da_chuva_de_flechas>().Count);
@@ -60,7 +60,7 @@ public class AbilityTests : Engine
         Assert.Equal(pikeman.max_hp, pikeman.HP);
         Assert.Equal(5, soldier.HP);
 
-        Host.Run(1.5f);
+        Host.Run(3f);
         Assert.Equal(80, orc.HP);
         Assert.Equal(2, Host.All<Transform>().Count(t => t.name == "flecha_residual(Clone)"));
         Assert.True(target == null);
