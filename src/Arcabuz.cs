@@ -23,7 +23,7 @@ public class Arcabuz : MonoBehaviour
     #region função para spawnar a bala por volta do funil do arcabuz a esquerda do spawn e sumir
     public void disparo()
     {
-        GameObject balla = Instantiate(bala) as GameObject;
+        GameObject balla = Instantiate(bala);
         balla.transform.position = new Vector3(local.transform.position.x, local.transform.position.y, local.transform.position.z);
 
         recarregar = true;

@@ -222,8 +222,8 @@ public class Luta1 : MonoBehaviour
 
 
 							// Ativa batalha ativa//
-						 	alvoatual = outro.GetComponent<personagem>() as personagem;
-							inimigo_volteaandar = outro.GetComponent<IAinimigo_movimento>() as IAinimigo_movimento;
+						 	alvoatual = outro.GetComponent<personagem>();
+							inimigo_volteaandar = outro.GetComponent<IAinimigo_movimento>();
 							Heroi.inimigo = true;
 
 							// Pega frente correta do combate//
@@ -306,8 +306,8 @@ public class Luta1 : MonoBehaviour
 
 
 							// Ativa batalha ativa//
-						 	alvoatual = outro.GetComponent<personagem>() as personagem;
-							inimigo_volteaandar = outro.GetComponent<IAinimigo_movimento>() as IAinimigo_movimento;
+						 	alvoatual = outro.GetComponent<personagem>();
+							inimigo_volteaandar = outro.GetComponent<IAinimigo_movimento>();
 							Heroi.inimigo = true;
 
 							// Pega frente correta do combate//

@@ -851,11 +851,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(caixa_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(caixa_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[0]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[0]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 			
@@ -880,7 +880,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[0]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[0]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -897,11 +897,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(lanceiro_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(lanceiro_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[1]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[1]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -934,7 +934,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[1]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[1]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -951,11 +951,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(atirador_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(atirador_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[2]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[2]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -988,7 +988,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[2]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[2]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -1005,11 +1005,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(kinght_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(kinght_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[3]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[3]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -1042,7 +1042,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[3]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[3]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -1059,11 +1059,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(mosqueteiro_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(mosqueteiro_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[4]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[4]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -1089,7 +1089,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[4]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[4]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -1106,17 +1106,17 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(Arqueiro_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(Arqueiro_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
 			if (data.Arqueiro_com_alcance == false)
 			{
-				_purchasedHeroInstance = Instantiate(Personagem[5]) as GameObject;
+				_purchasedHeroInstance = Instantiate(Personagem[5]);
 			}
 			else
 			{
-				_purchasedHeroInstance = Instantiate(Personagem[6]) as GameObject;
+				_purchasedHeroInstance = Instantiate(Personagem[6]);
 			}
 
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
@@ -1143,7 +1143,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[5]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[5]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -1160,11 +1160,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false)
 		{
-			visualPurchaseHeroInstance = Instantiate(Landskinect_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(Landskinect_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[7]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[7]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -1195,11 +1195,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(chuva_de_flechas_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(chuva_de_flechas_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[8]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[8]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -1216,7 +1216,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[8]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[8]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -1233,11 +1233,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(cura_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(cura_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[9]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[9]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -1254,7 +1254,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[9]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[9]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -1271,11 +1271,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false && !headhunter)
 		{
-			visualPurchaseHeroInstance = Instantiate(Espetos_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(Espetos_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[10]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[10]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -1292,7 +1292,7 @@ public class criar_novo_heroi : MonoBehaviour
 		{
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[10]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[10]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 
 			scoremanager.instance.perdemoedas(custo);
@@ -1309,11 +1309,11 @@ public class criar_novo_heroi : MonoBehaviour
 	{
 		if (dinheiro >= custo && clicou == false)
 		{
-			visualPurchaseHeroInstance = Instantiate(Cavalaria_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(Cavalaria_mouse);
 
 			selecionar.instance.atualizacoin(custo);
 
-			_purchasedHeroInstance = Instantiate(Personagem[11]) as GameObject;
+			_purchasedHeroInstance = Instantiate(Personagem[11]);
 			_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 			_purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>().botao = b; // colocando do botao a qual unidade pertence
 
@@ -1338,30 +1338,30 @@ public class criar_novo_heroi : MonoBehaviour
 
 		if (q_her == 1)
 		{
-			visualPurchaseHeroInstance = Instantiate(lanceiro_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(lanceiro_mouse);
 		}
 		else if (q_her == 2)
 		{
-			visualPurchaseHeroInstance = Instantiate(atirador_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(atirador_mouse);
 		}
 		else if (q_her == 3)
 		{
-			visualPurchaseHeroInstance = Instantiate(kinght_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(kinght_mouse);
 		}
 		else if (q_her == 4)
 		{
-			visualPurchaseHeroInstance = Instantiate(mosqueteiro_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(mosqueteiro_mouse);
 		}
 		else if (q_her == 5)
 		{
-			visualPurchaseHeroInstance = Instantiate(Arqueiro_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(Arqueiro_mouse);
 		}
 		else if (q_her == 7)
 		{
-			visualPurchaseHeroInstance = Instantiate(Landskinect_mouse) as GameObject;
+			visualPurchaseHeroInstance = Instantiate(Landskinect_mouse);
 		}
 
-		_purchasedHeroInstance = Instantiate(Personagem[q_her]) as GameObject;
+		_purchasedHeroInstance = Instantiate(Personagem[q_her]);
 		_purchasedHeroInstance.transform.position = new Vector3(pos.transform.position.x, pos.transform.position.y, pos.transform.position.z + valor_float());
 		person = _purchasedHeroInstance.gameObject.GetComponentInChildren<personagem>();
 		person.botao = 100;

@@ -29,7 +29,7 @@ public class dinheiro_hunter : MonoBehaviour
             if (UImanager.inst.canva == true && efeito_azul != null)
 
             {
-                GameObject bala = Instantiate(efeito_azul) as GameObject;
+                GameObject bala = Instantiate(efeito_azul);
                 bala.transform.position = new Vector3(local_moedas.transform.position.x, local_moedas.transform.position.y, local_moedas.transform.position.z);
             }
 

@@ -341,7 +341,7 @@ public class game_manager : MonoBehaviour
     {
         foreach (level llevel in levelList)
         {
-            GameObject testeEsse = Instantiate(botao) as GameObject;
+            GameObject testeEsse = Instantiate(botao);
 
             BotaoLevel btnNew = testeEsse.GetComponent<BotaoLevel>();
 
