@@ -8,7 +8,7 @@ using UnityEngine.UI;
 Host.Reset(Application.persistentDataPath, typeof(SaveSystem).Assembly);
 Scenes.Register();
 
-// J1: the game opens on the main menu.
+// The game opens on the main menu.
 Host.LoadScene(0);
 Host.Run(1f);
 var audio = gerente_audio.inst;
@@ -16,7 +16,7 @@ Show("Main menu (scene 0)",
     $"music: {audio.sons_musica_vitoria_derrota.clip?.name} (playing: {audio.sons_musica_vitoria_derrota.isPlaying})",
     $"mini-game entries shown: {string.Join(", ", new[] { "galeria", "Survival", "head_hunter" }.Where(n => GameObject.Find(n) != null).DefaultIfEmpty("none"))}");
 
-// J2: New game. With progress saved from an earlier run, the warning panel asks first.
+// New game. With progress saved from an earlier run, the warning panel asks first.
 Click("NEWgame");
 Host.Step();
 if (SceneManagerIndex() == 0)
@@ -29,23 +29,23 @@ Show("Level select (scene 1)",
     $"ondeEstou kept across the load: fase {ondeEstou.instance.fase}",
     $"open levels: {string.Join(" ", Host.All<BotaoLevel>().Where(b => b.GetComponent<Button>().interactable).Select(b => b.levelTXtBTN.text))}");
 
-// J7: the level 2 button: the dialog panel plays, and two seconds later the level loads.
+// The level 2 button: the dialog panel plays, and two seconds later the level loads.
 Host.All<BotaoLevel>().First(b => b.levelTXtBTN.text == "2").GetComponent<Button>().onClick.Invoke();
 Show("Level 2 clicked", $"dialog panel animation: {GameObject.Find("Game_narracao").GetComponent<Animator>().playing}");
 Host.Run(2.5f);
 
-// J11: the level starts.
+// The level starts.
 Host.Run(0.5f);
 Show($"Level 2 (scene {ondeEstou.instance.fase})",
     $"lives: {Level_manager.inst.vidas}, enemies to defeat: {Level_manager.inst.win}, coins: {Text("pontosUI")}",
     $"soldier price: {Text("bb")}, pikeman price: {Text("ll")}");
 
-// J13 with no coins: nothing is bought.
+// A purchase with no coins: nothing is bought.
 Click("BTN_00");
 Host.Step();
 Show("Buy a soldier with too few coins", $"soldiers on the field: {Host.All<LegacyOfSinRefactor.HeroMB>().Count}, coins: {Text("pontosUI")}");
 
-// J14: the first wave walks in; Aldrick holds the line (the host sends the attack animation events).
+// The first wave walks in; Aldrick holds the line (the host sends the attack animation events).
 var spawner = Host.All<WaveSpawner>().First();
 for (int s = 0; s < 120 && Level_manager.inst.win > 2 && Level_manager.inst.vidas > 0; s++)
 {
@@ -54,9 +54,9 @@ for (int s = 0; s < 120 && Level_manager.inst.win > 2 && Level_manager.inst.vida
 }
 Show("The first wave walks in",
     $"orcs spawned: {spawner.quantas_criaturas}, orcs left to defeat: {Level_manager.inst.win}, lives: {Level_manager.inst.vidas}",
-    $"Aldrick's HP: {GameObject.Find("Heroi1(Clone)")?.GetComponentInChildren<personagem>()?.gameObject?.GetComponent<personagem>().HP}, coins: {Text("pontosUI")}");
+    $"Aldrick's HP: {GameObject.Find("Heroi1(Clone)")?.GetComponentInChildren<personagem>()?.HP}, coins: {Text("pontosUI")}");
 
-// J13: buy a soldier from the first slot.
+// Buy a soldier from the first slot.
 Click("BTN_00");
 Host.Step();
 var soldier = GameObject.Find("caixa(Clone)");

@@ -12,7 +12,7 @@ public class AbilityTests : Engine
     }
 
     [Fact]
-    public void J19_rain_of_arrows_heal_and_cavalry_start_on_a_right_click()
+    public void Rain_of_arrows_heal_and_cavalry_start_on_a_right_click()
     {
         EnterLevel();
         GameObject blow = Prefab("dano_flechas", g => { Scenes.Box(g, 2, 2); g.AddComponent<golpe_espada>(); });
@@ -74,7 +74,7 @@ public class AbilityTests : Engine
     }
 
     [Fact]
-    public void J19_spikes_slow_what_crosses_them_and_fury_enrages_the_landsknecht()
+    public void Spikes_slow_what_crosses_them_and_fury_enrages_the_landsknecht()
     {
         EnterLevel(save: new Dados_jogador { Furia = true });
         GameObject spikes = Trigger("espeto", 0, 120, 2, 1);
@@ -123,7 +123,7 @@ public class AbilityTests : Engine
     private static void Sensor(personagem hero) => Scenes.Box(Scenes.Obj("formacao", hero.transform, "Finish"), 0.4f, 0.4f);
 
     [Fact]
-    public void J20_formations_raise_defence_and_strength_while_the_heroes_stand_together()
+    public void Formations_raise_defence_and_strength_while_the_heroes_stand_together()
     {
         EnterLevel(save: new Dados_jogador { formacao_de_batalha = true });
         Host.Run(0.5f);
@@ -194,7 +194,7 @@ public class AbilityTests : Engine
     }
 
     [Fact]
-    public void J21_the_quiz_rewards_the_right_answer_and_locks_after_any_answer()
+    public void The_quiz_rewards_the_right_answer_and_locks_after_any_answer()
     {
         EnterLevel(extra: () =>
         {
@@ -235,7 +235,7 @@ public class AbilityTests : Engine
     }
 
     [Fact]
-    public void J27_double_clicks_toggle_unit_panels_and_the_bars_follow_the_stats()
+    public void Double_clicks_toggle_unit_panels_and_the_bars_follow_the_stats()
     {
         EnterLevel();
         personagem hero = Hero(1, 0, 170);
@@ -314,7 +314,7 @@ public class AbilityTests : Engine
     }
 
     [Fact]
-    public void J28_music_effects_narration_rage_and_death_sounds()
+    public void Music_effects_narration_rage_and_death_sounds()
     {
         EnterLevel(extra: () =>
         {

@@ -7,7 +7,7 @@ using Xunit;
 public class CombatTests : Engine
 {
     [Fact]
-    public void J15_orcs_walk_stop_at_contact_engage_the_selected_hero_strike_and_die_paying()
+    public void Orcs_walk_stop_at_contact_engage_the_selected_hero_strike_and_die_paying()
     {
         EnterLevel();
         personagem walker = Orc(6, 10);
@@ -62,7 +62,7 @@ public class CombatTests : Engine
     }
 
     [Fact]
-    public void J15_the_back_hit_trigger_the_plain_ray_and_the_lieutenant()
+    public void The_back_hit_trigger_the_plain_ray_and_the_lieutenant()
     {
         EnterLevel();
         var back = Trigger("costas", 5, 40).AddComponent<golpe_pelas_costas>();
@@ -107,7 +107,7 @@ public class CombatTests : Engine
     }
 
     [Fact]
-    public void J16_hero_melee_strikes_by_armour_heals_and_dies()
+    public void Hero_melee_strikes_by_armour_heals_and_dies()
     {
         EnterLevel(save: new Dados_jogador { Cura_passiva = true });
         personagem hero = Hero(0, -3, 30);
@@ -145,7 +145,7 @@ public class CombatTests : Engine
     }
 
     [Fact]
-    public void J16_hitboxes_thrusts_and_the_battle_cry()
+    public void Hitboxes_thrusts_and_the_battle_cry()
     {
         EnterLevel();
         GameObject blade = Prefab("golpe", g => { Scenes.Box(g, 1, 1); g.AddComponent<golpe_espada>(); });
@@ -211,7 +211,7 @@ public class CombatTests : Engine
     }
 
     [Fact]
-    public void J17_arquebusier_archer_and_musketeer_shoot_the_orcs()
+    public void Arquebusier_archer_and_musketeer_shoot_the_orcs()
     {
         Host.FrameSeconds = 1f / 120f;
         EnterLevel(save: new Dados_jogador { Disparo_mosqueteiro = true });
@@ -322,7 +322,7 @@ public class CombatTests : Engine
     }
 
     [Fact]
-    public void J18_orc_shooter_and_hunter_shoot_the_heroes()
+    public void Orc_shooter_and_hunter_shoot_the_heroes()
     {
         Host.FrameSeconds = 1f / 120f;
         EnterLevel();

@@ -47,7 +47,7 @@ public class HeroTests : Engine
     }
 
     [Fact]
-    public void J12_team_selection_hands_the_dragged_heroes_to_the_buttons_with_the_upgrades()
+    public void Team_selection_hands_the_dragged_heroes_to_the_buttons_with_the_upgrades()
     {
         EnterLevel(2, new Dados_jogador { Slote_de_soldados01 = true, Reduzir_custos = true, cooldown_reduction = true }, extra: AddSelectionScreen);
         Assert.Null(GameObject.Find("Canvas (1)"));
@@ -89,7 +89,7 @@ public class HeroTests : Engine
     }
 
     [Fact]
-    public void J12_in_a_hunter_level_slots_three_and_four_need_no_upgrade_and_prices_stay()
+    public void In_a_hunter_level_slots_three_and_four_need_no_upgrade_and_prices_stay()
     {
         EnterLevel(57, new Dados_jogador { Reduzir_custos = true }, extra: AddSelectionScreen);
         Drag("arcabuz", "slot_3");
@@ -102,7 +102,7 @@ public class HeroTests : Engine
     }
 
     [Fact]
-    public void J13_buying_spawns_the_hero_takes_the_coins_and_runs_the_cooldown()
+    public void Buying_spawns_the_hero_takes_the_coins_and_runs_the_cooldown()
     {
         EnterLevel(2, coins: 120);
         var started = new List<object>();
@@ -182,7 +182,7 @@ public class HeroTests : Engine
     }
 
     [Fact]
-    public void J13_to_arms_calls_a_free_one_hp_soldier_then_cools_down()
+    public void To_arms_calls_a_free_one_hp_soldier_then_cools_down()
     {
         EnterLevel(2, new Dados_jogador { As_armas = true });
         Host.Run(0.5f);

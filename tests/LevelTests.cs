@@ -29,7 +29,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J11_level_start_sets_lives_enemies_coins_panels_and_the_new_unit_panel()
+    public void Level_start_sets_lives_enemies_coins_panels_and_the_new_unit_panel()
     {
         EnterLevel(2, coins: 120);
         Assert.Equal(3, Level_manager.inst.vidas);
@@ -61,7 +61,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J14_waves_spawn_at_their_points_lower_the_bar_and_bring_the_climax()
+    public void Waves_spawn_at_their_points_lower_the_bar_and_bring_the_climax()
     {
         SaveSystem.SaveGame(new Dados_jogador());
         OpenMenu();
@@ -117,7 +117,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J22_an_orc_at_the_end_line_or_the_hunt_goal_costs_a_life()
+    public void An_orc_at_the_end_line_or_the_hunt_goal_costs_a_life()
     {
         EnterLevel(2);
         Orc(-9, 0);
@@ -158,7 +158,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J23_winning_saves_progress_upgrade_points_and_mode_unlocks_once()
+    public void Winning_saves_progress_upgrade_points_and_mode_unlocks_once()
     {
         EnterLevel(13, new Dados_jogador { level = 13 }, coins: 10);
         WinLevel();
@@ -220,7 +220,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J24_losing_shows_game_over_and_retry_or_quit_take_back_the_coins_won()
+    public void Losing_shows_game_over_and_retry_or_quit_take_back_the_coins_won()
     {
         EnterLevel(2, coins: 100);
         KillOrc();
@@ -262,7 +262,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J24_the_kept_level_manager_takes_the_hunter_rule_from_the_level_it_starts()
+    public void The_kept_level_manager_takes_the_hunter_rule_from_the_level_it_starts()
     {
         Host.RegisterScene(50, Scenes.Level);
         Host.RegisterScene(57, Scenes.Level);
@@ -291,7 +291,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J25_veterans_earn_chevrons_apply_bought_upgrades_and_are_saved()
+    public void Veterans_earn_chevrons_apply_bought_upgrades_and_are_saved()
     {
         EnterLevel(2, new Dados_jogador
         {
@@ -336,7 +336,7 @@ public class LevelTests : Engine
     }
 
     [Fact]
-    public void J26_achievements_unlock_on_their_conditions_and_only_once()
+    public void Achievements_unlock_on_their_conditions_and_only_once()
     {
         PlayerPrefs.SetInt("NUMERO_MORTOS", 999);
         PlayerPrefs.SetInt("cont_caixas_total", 49);

@@ -7,7 +7,7 @@ using Xunit;
 public class MenuTests : Engine
 {
     [Fact]
-    public void J1_the_game_opens_on_the_main_menu_with_its_music_and_ondeEstou_persists()
+    public void The_game_opens_on_the_main_menu_with_its_music_and_ondeEstou_persists()
     {
         OpenMenu();
         Assert.Equal(0, ondeEstou.instance.fase);
@@ -25,7 +25,7 @@ public class MenuTests : Engine
     }
 
     [Fact]
-    public void J2_new_game_wipes_and_starts_fresh_but_asks_first_when_there_is_progress()
+    public void New_game_wipes_and_starts_fresh_but_asks_first_when_there_is_progress()
     {
         PlayerPrefs.SetString("pontoss", "old");
         OpenMenu();
@@ -62,7 +62,7 @@ public class MenuTests : Engine
     }
 
     [Fact]
-    public void J3_continue_goes_to_the_furthest_scene_and_the_shortcuts_load_their_scenes()
+    public void Continue_goes_to_the_furthest_scene_and_the_shortcuts_load_their_scenes()
     {
         SaveSystem.SaveGame(new Dados_jogador { level = 7, galeria = true, head_hunter = true });
         OpenMenu();
@@ -95,7 +95,7 @@ public class MenuTests : Engine
     }
 
     [Fact]
-    public void J4_credits_options_mute_and_quit()
+    public void Credits_options_mute_and_quit()
     {
         OpenMenu();
         var menu = GameObject.Find("menu").GetComponent<creditos_menu>();
@@ -118,7 +118,7 @@ public class MenuTests : Engine
     }
 
     [Fact]
-    public void J5_settings_list_resolutions_and_apply_only_changes()
+    public void Settings_list_resolutions_and_apply_only_changes()
     {
         OpenMenu();
         var settings = GameObject.Find("menu").GetComponent<Setings>();
@@ -155,7 +155,7 @@ public class MenuTests : Engine
     }
 
     [Fact]
-    public void J6_language_picks_a_locale_and_keeps_it()
+    public void Language_picks_a_locale_and_keeps_it()
     {
         OpenMenu();
         var language = GameObject.Find("menu").GetComponent<Localizacao_setings>();
@@ -178,7 +178,7 @@ public class MenuTests : Engine
     }
 
     [Fact]
-    public void J7_level_select_opens_unlocked_levels_loads_one_and_shows_diary_and_ending()
+    public void Level_select_opens_unlocked_levels_loads_one_and_shows_diary_and_ending()
     {
         SaveSystem.SaveGame(new Dados_jogador { level = 20, diario_e_fim_do_jogo = true });
         PlayerPrefs.SetInt("level3", 1);
@@ -219,7 +219,7 @@ public class MenuTests : Engine
     }
 
     [Fact]
-    public void J8_survival_map_select_marks_finished_maps_and_opens_the_next()
+    public void Survival_map_select_marks_finished_maps_and_opens_the_next()
     {
         SaveSystem.SaveGame(new Dados_jogador { survival = true, survival_ponte_pequena = true, survival_Cidade = true });
         OpenMenu();

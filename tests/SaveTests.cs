@@ -6,7 +6,7 @@ using Xunit;
 public class SaveTests : Engine
 {
     [Fact]
-    public void J10_save_round_trips_and_delete_removes_it()
+    public void Save_round_trips_and_delete_removes_it()
     {
         var data = new Dados_jogador { level = 7, pontos_upgrade = 2, veterano_pikeman = 450, Furia = true, survival_Cidade = true };
         SaveSystem.SaveGame(data);
@@ -25,7 +25,7 @@ public class SaveTests : Engine
     }
 
     [Fact]
-    public void J10_Save_shows_and_keeps_the_text_under_pontoss()
+    public void Save_shows_and_keeps_the_text_under_pontoss()
     {
         PlayerPrefs.SetString("pontoss", "120");
         Save save = null;

@@ -56,7 +56,7 @@ public class UpgradeTests : Engine
     private static string Sprite(string slot) => GameObject.Find(slot).GetComponent<SpriteRenderer>().sprite.name;
 
     [Fact]
-    public void J9_upgrade_tree_buys_in_order_refunds_the_last_and_frees_the_slots()
+    public void Upgrade_tree_buys_in_order_refunds_the_last_and_frees_the_slots()
     {
         OpenUpgradeMenu(points: 2);
         Assert.Equal("block", Sprite("slot_2"));
