@@ -46,21 +46,21 @@ public class Setings : MonoBehaviour
         
         resolutiondropdow.value = currentresolutionindex;
         resolutiondropdow.RefreshShownValue();
-        int El = 0;
+        int windowresolutionindex = 0;
         for (int i = 0; i < resolutions.Length; i++)
 
         {
             // This second pass matches the window size rather than the display mode, and its
-            // result replaces the first selection. With no match, El stays 0, the first entry.
+            // result replaces the first selection. With no match, windowresolutionindex stays 0, the first entry.
             if (resolutions[i].width == Screen.width && resolutions[i].height == Screen.height && resolutions[i].refreshRate == Screen.currentResolution.refreshRate)
             {
-                El = i;
+                windowresolutionindex = i;
             }
 
         }
-        resolutiondropdow.value = El;
+        resolutiondropdow.value = windowresolutionindex;
         resolutiondropdow.RefreshShownValue();
-        Resolution resolution = resolutions[El];
+        Resolution resolution = resolutions[windowresolutionindex];
 
 
     }

@@ -14,7 +14,7 @@ public class WaveSpawner : MonoBehaviour
 
 {
     public int vall;
-    private libera_spawn X;
+    private libera_spawn libera;
     private bool controlador;
     public int musical_triger;
     public enum SpawnState
@@ -182,22 +182,22 @@ public class WaveSpawner : MonoBehaviour
         float random = UnityEngine.Random.Range(0.001f, 0.09f);
         return random;
     }
-    void SpawnEnemy(Transform _enemy, int _wave)
+    void SpawnEnemy(Transform _enemy, int _spawnIndex)
     {
         // The wave's valor picks the spawn point, so it must lie within spawnPoints.
-        vall = _wave;
-        X = spawnPoints[vall].GetComponent<libera_spawn>();
+        vall = _spawnIndex;
+        libera = spawnPoints[vall].GetComponent<libera_spawn>();
 
         {
 
             quantas_criaturas++;
             {
-                var pp = spawnPoints[vall];
+                var spawnPoint = spawnPoints[vall];
                 // Moves the spawn point itself along z by 0.001 to 0.09 per spawn, so the offset
                 // builds up over time.
-                pp.transform.position = new Vector3(pp.transform.position.x, pp.transform.position.y, pp.transform.position.z + valor_float());
+                spawnPoint.transform.position = new Vector3(spawnPoint.transform.position.x, spawnPoint.transform.position.y, spawnPoint.transform.position.z + valor_float());
 
-                Instantiate(_enemy, pp.position, pp.rotation);
+                Instantiate(_enemy, spawnPoint.position, spawnPoint.rotation);
 
             }
 

@@ -341,9 +341,9 @@ public class game_manager : MonoBehaviour
     {
         foreach (level llevel in levelList)
         {
-            GameObject testeEsse = Instantiate(botao);
+            GameObject botaoNovo = Instantiate(botao);
 
-            BotaoLevel btnNew = testeEsse.GetComponent<BotaoLevel>();
+            BotaoLevel btnNew = botaoNovo.GetComponent<BotaoLevel>();
 
             btnNew.levelTXtBTN.text = llevel.leveltext;
 
@@ -380,227 +380,227 @@ public class game_manager : MonoBehaviour
             {
                 // SetParent with false keeps the prefab's local layout under the slot rather than
                 // its world position.
-                testeEsse.transform.SetParent(localBtn, false);
+                botaoNovo.transform.SetParent(localBtn, false);
             }
 
             if (cont == 2)
             {
-                testeEsse.transform.SetParent(localBtn2, false);
+                botaoNovo.transform.SetParent(localBtn2, false);
             }
 
             if (cont == 3)
             {
-                testeEsse.transform.SetParent(localBtn3, false);
+                botaoNovo.transform.SetParent(localBtn3, false);
             }
 
             if (cont == 4)
             {
-                testeEsse.transform.SetParent(localBtn4, false);
+                botaoNovo.transform.SetParent(localBtn4, false);
             }
 
             if (cont == 5)
             {
-                testeEsse.transform.SetParent(localBtn5, false);
+                botaoNovo.transform.SetParent(localBtn5, false);
             }
 
             if (cont == 6)
             {
-                testeEsse.transform.SetParent(localBtn6, false);
+                botaoNovo.transform.SetParent(localBtn6, false);
             }
 
             if (cont == 7)
             {
-                testeEsse.transform.SetParent(localBtn7, false);
+                botaoNovo.transform.SetParent(localBtn7, false);
             }
 
             if (cont == 8)
             {
-                testeEsse.transform.SetParent(localBtn8, false);
+                botaoNovo.transform.SetParent(localBtn8, false);
             }
 
             if (cont == 9)
             {
-                testeEsse.transform.SetParent(localBtn9, false);
+                botaoNovo.transform.SetParent(localBtn9, false);
             }
 
             if (cont == 10)
             {
-                testeEsse.transform.SetParent(localBtn10, false);
+                botaoNovo.transform.SetParent(localBtn10, false);
             }
 
             if (cont == 11)
             {
-                testeEsse.transform.SetParent(localBtn11, false);
+                botaoNovo.transform.SetParent(localBtn11, false);
             }
 
             if (cont == 12)
             {
-                testeEsse.transform.SetParent(localBtn12, false);
+                botaoNovo.transform.SetParent(localBtn12, false);
             }
 
             if (cont == 13)
             {
-                testeEsse.transform.SetParent(localBtn13, false);
+                botaoNovo.transform.SetParent(localBtn13, false);
             }
 
             if (cont == 14)
             {
-                testeEsse.transform.SetParent(localBtn14, false);
+                botaoNovo.transform.SetParent(localBtn14, false);
             }
 
             if (cont == 15)
             {
-                testeEsse.transform.SetParent(localBtn15, false);
+                botaoNovo.transform.SetParent(localBtn15, false);
             }
 
             if (cont == 16)
             {
-                testeEsse.transform.SetParent(localBtn16, false);
+                botaoNovo.transform.SetParent(localBtn16, false);
             }
 
             if (cont == 17)
             {
-                testeEsse.transform.SetParent(localBtn17, false);
+                botaoNovo.transform.SetParent(localBtn17, false);
             }
 
             if (cont == 18)
             {
-                testeEsse.transform.SetParent(localBtn18, false);
+                botaoNovo.transform.SetParent(localBtn18, false);
             }
 
             if (cont == 19)
             {
-                testeEsse.transform.SetParent(localBtn19, false);
+                botaoNovo.transform.SetParent(localBtn19, false);
             }
 
             if (cont == 20)
             {
-                testeEsse.transform.SetParent(localBtn20, false);
+                botaoNovo.transform.SetParent(localBtn20, false);
             }
 
             if (cont == 21)
             {
-                testeEsse.transform.SetParent(localBtn21, false);
+                botaoNovo.transform.SetParent(localBtn21, false);
             }
 
             if (cont == 22)
             {
-                testeEsse.transform.SetParent(localBtn22, false);
+                botaoNovo.transform.SetParent(localBtn22, false);
             }
 
             if (cont == 23)
             {
-                testeEsse.transform.SetParent(localBtn23, false);
+                botaoNovo.transform.SetParent(localBtn23, false);
             }
 
             if (cont == 24)
             {
-                testeEsse.transform.SetParent(localBtn24, false);
+                botaoNovo.transform.SetParent(localBtn24, false);
             }
 
             if (cont == 25)
             {
-                testeEsse.transform.SetParent(localBtn25, false);
+                botaoNovo.transform.SetParent(localBtn25, false);
             }
 
             if (cont == 26)
             {
-                testeEsse.transform.SetParent(localBtn26, false);
+                botaoNovo.transform.SetParent(localBtn26, false);
             }
 
             if (cont == 27)
             {
-                testeEsse.transform.SetParent(localBtn27, false);
+                botaoNovo.transform.SetParent(localBtn27, false);
             }
 
             if (cont == 28)
             {
-                testeEsse.transform.SetParent(localBtn28, false);
+                botaoNovo.transform.SetParent(localBtn28, false);
             }
 
             if (cont == 29)
             {
-                testeEsse.transform.SetParent(localBtn29, false);
+                botaoNovo.transform.SetParent(localBtn29, false);
             }
 
             if (cont == 30)
             {
-                testeEsse.transform.SetParent(localBtn30, false);
+                botaoNovo.transform.SetParent(localBtn30, false);
             }
 
             if (cont == 31)
             {
-                testeEsse.transform.SetParent(localBtn31, false);
+                botaoNovo.transform.SetParent(localBtn31, false);
             }
 
             if (cont == 32)
             {
-                testeEsse.transform.SetParent(localBtn32, false);
+                botaoNovo.transform.SetParent(localBtn32, false);
             }
 
             if (cont == 33)
             {
-                testeEsse.transform.SetParent(localBtn33, false);
+                botaoNovo.transform.SetParent(localBtn33, false);
             }
 
             if (cont == 34)
             {
-                testeEsse.transform.SetParent(localBtn34, false);
+                botaoNovo.transform.SetParent(localBtn34, false);
             }
 
             if (cont == 35)
             {
-                testeEsse.transform.SetParent(localBtn35, false);
+                botaoNovo.transform.SetParent(localBtn35, false);
             }
 
             if (cont == 36)
             {
-                testeEsse.transform.SetParent(localBtn36, false);
+                botaoNovo.transform.SetParent(localBtn36, false);
             }
 
             if (cont == 37)
             {
-                testeEsse.transform.SetParent(localBtn37, false);
+                botaoNovo.transform.SetParent(localBtn37, false);
             }
 
             if (cont == 38)
             {
-                testeEsse.transform.SetParent(localBtn38, false);
+                botaoNovo.transform.SetParent(localBtn38, false);
             }
 
             if (cont == 39)
             {
-                testeEsse.transform.SetParent(localBtn39, false);
+                botaoNovo.transform.SetParent(localBtn39, false);
             }
 
             if (cont == 40)
             {
-                testeEsse.transform.SetParent(localBtn40, false);
+                botaoNovo.transform.SetParent(localBtn40, false);
             }
 
             if (cont == 41)
             {
-                testeEsse.transform.SetParent(localBtn41, false);
+                botaoNovo.transform.SetParent(localBtn41, false);
             }
 
             if (cont == 42)
             {
-                testeEsse.transform.SetParent(localBtn42, false);
+                botaoNovo.transform.SetParent(localBtn42, false);
             }
 
             if (cont == 43)
             {
-                testeEsse.transform.SetParent(localBtn43, false);
+                botaoNovo.transform.SetParent(localBtn43, false);
             }
 
             if (cont == 44)
             {
-                testeEsse.transform.SetParent(localBtn44, false);
+                botaoNovo.transform.SetParent(localBtn44, false);
             }
 
             if (cont == 45)
             {
-                testeEsse.transform.SetParent(localBtn45, false);
+                botaoNovo.transform.SetParent(localBtn45, false);
             }
         }
     }

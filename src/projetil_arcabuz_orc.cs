@@ -37,7 +37,6 @@ public class projetil_arcabuz_orc : MonoBehaviour
 		if (other.gameObject.CompareTag("Herois"))
 		{
 			if (other.gameObject.TryGetComponentInHierarchy<FighterHeroMB>(out var fhmb)) fhmb.TakeShot();
-			var btge = other.GetComponent<personagem>().defesa;
 			if (other.GetComponent<personagem>().defesa != 0)
 			{
 				if (other.GetComponent<personagem>().name == "Captain Aldrick")
